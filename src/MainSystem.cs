@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// This component does nothing.
+/// </summary>
+public class MainSystem : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class btn_yorisiro : MonoBehaviour {
+
+	public string scene_name;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	/// <summary>
+	/// Switches the screen to the creature list and rebuilds that list.
+	/// </summary>
+	void OnMouseDown(){
+		GameObject.Find ("ItemsSystem").GetComponent<ItemsSystem> ().chara_flg = true;
+		GameSystem.ListObj.GetComponent<List> ().make_GetCardBox (scene_name);
+		GameObject.Find ("GameSystem").GetComponent<GameSystem> ().play_se (1);
+	}
+}

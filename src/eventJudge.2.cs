@@ -1,0 +1,6 @@
+using UnityEngine;
+
+	/// <summary>
+	/// Decides whether event number no applies.
+	/// </summary>
+	public delegate bool EventJudge(int no);
