@@ -46,11 +46,19 @@ public struct MEMBERBOX_NO
 }
 /// <summary>
 /// Same pattern as MEMBERBOX_NO, kept as a separate type so a character number cannot be passed
-/// where a box or party number is expected.
+/// where a box or party number is expected; it reads as an int implicitly, as an image index.
 /// </summary>
 public struct CHARACTOR_NO
 {
     public int no;
+
+    // Rows of TableData.MemberBaseTable: the four starters (get_chara_name 0, 4, 8, 12) and the
+    // manager (20), under the names of the characters and of their classes.
+    public static readonly CHARACTOR_NO KAYURI = (CHARACTOR_NO)0, SOULDIER = KAYURI;
+    public static readonly CHARACTOR_NO TIA = (CHARACTOR_NO)4, MAGICIAN = TIA;
+    public static readonly CHARACTOR_NO QUALICE = (CHARACTOR_NO)8, HEAL = QUALICE;
+    public static readonly CHARACTOR_NO COTTO = (CHARACTOR_NO)12, THIEF = COTTO;
+    public static readonly CHARACTOR_NO MANAGER = (CHARACTOR_NO)20;
 
     /// <summary>
     /// Throws for null or a non-CHARACTOR_NO argument, since the unboxing cast is unchecked.
@@ -81,7 +89,7 @@ public struct CHARACTOR_NO
         return result;
     }
 
-    public static explicit operator int(CHARACTOR_NO h) {
+    public static implicit operator int(CHARACTOR_NO h) {
         return h.no;
     }
 
@@ -92,6 +100,9 @@ public struct CHARACTOR_NO
 public struct PARTY_NO
 {
     public int no;
+
+    public static readonly PARTY_NO MEMBER1 = (PARTY_NO)0, MEMBER2 = (PARTY_NO)1, MEMBER3 = (PARTY_NO)2, MEMBER4 = (PARTY_NO)3;
+    public static readonly PARTY_NO PARTY_TOP = MEMBER1, MAX = (PARTY_NO)ConstData.PARTY_NUM;
 
     /// <summary>
     /// Throws for null or a non-PARTY_NO argument, since the unboxing cast is unchecked.
@@ -855,4 +866,258 @@ public class ConstData
     public const int ABILITY_NUM = 50;
 
     public const int EXE_LOG_NO = 39;
+}
+/// <summary>
+/// Ability numbers as the skill code names them; each is the ConstData.ABILITY entry (the row in
+/// TableData.AbilityTable and get_ability_name) that it stands for.
+/// </summary>
+public enum ABILITY_NO
+{
+    CRI_UP = ConstData.ABILITY.critical,
+    MAGIC_CRI_UP = ConstData.ABILITY.e_critical,
+    HAPINESS_COIN = ConstData.ABILITY.cri_dodge,
+    SATSUYAWASE_2 = ConstData.ABILITY.vampire,
+    SUPERARMOR = ConstData.ABILITY.hp_reject,
+    CHUROSUPIRITTO = ConstData.ABILITY.heel_all,
+    MAX = ConstData.ABILITY_NUM,
+}
+/// <summary>
+/// BattleParam.ud_param slots of the stats that StateUpDown_ON changes.
+/// </summary>
+public enum StateParam
+{
+    at = ConstData.UD_PARAM.AT,
+    df = ConstData.UD_PARAM.DF,
+    agi = ConstData.UD_PARAM.AGI,
+    dex = ConstData.UD_PARAM.DEX,
+    Int = ConstData.UD_PARAM.INT,
+}
+/// <summary>
+/// Which stat a lowering-all skill lowers (Skills.down_all_sub).
+/// </summary>
+public enum ALL_DOWN_TP
+{
+    AT = ConstData.UD_PARAM.AT,
+    DF = ConstData.UD_PARAM.DF,
+    AGI = ConstData.UD_PARAM.AGI,
+    DEX = ConstData.UD_PARAM.DEX,
+    INT = ConstData.UD_PARAM.INT,
+}
+/// <summary>
+/// Rows of StaticData_Resource.Effect_Anim.
+/// </summary>
+public enum EFFECT_NO
+{
+    BERSERKER = 6,          //ef007_mahojin01 (the berserker row of SkillTable)
+    STATUS_HEAL = 8,        //ef009_kaihuku02 (the status_heal_all row of SkillTable)
+    DF_DOPING = 13,         //ef014_doku
+    GATAKUGATAKU = 18,      //ef019_up_power
+    SAGE = 19,              //ef020_down_power
+    HAPINESS_REVERSE = 43,  //ef045_p_guard
+}
+/// <summary>
+/// Attack elements (get_element_name, StaticData_Common.ELEMENT_*).
+/// </summary>
+public enum EFFECT_ELM
+{
+    NOT = 0,    //無
+    DARK = 2,   //打
+    WIND = 6,   //風
+}
+/// <summary>
+/// get_battle_msg ids.
+/// </summary>
+public enum BattleMessage_No
+{
+    KAIHI = 42,
+    MISS = 51,
+}
+/// <summary>
+/// get_common_msg ids.
+/// </summary>
+public enum COMMON_MSG
+{
+    YORISIRO_KAIKAE_MSG = 33,
+    YORISIRO_KAIKAE_YOUNIN = 64,
+    KAIKAE = 66,
+    ID_071 = 71,
+}
+/// <summary>
+/// get_common_msg ids of the town rewards.
+/// </summary>
+public enum JTEXT_COMMON_MSG
+{
+    CLEAR_INFO2 = 26,
+    KOUKA = 28,
+    KAGI = 29,
+    CLEAR_INFO = 39,
+    SMALL_TOWER_CLEAR = 54,
+    DEEP_TOWER_CLEAR = 55,
+    LAST_TOWER_CLEAR = 56,
+}
+/// <summary>
+/// Rows of StaticData_Resource.SE (play_se).
+/// </summary>
+public enum SE_NO
+{
+    KAIHI = ConstData.SE.KAIHI,
+    ROOMDETECT = ConstData.SE.KIRAKIRA,
+}
+public enum SE_LIST
+{
+    BUTTON_CANCEL = ConstData.SE.NO,
+    BUTTON_OR_COST = ConstData.SE.SHA,
+    CHANGE_SMALL_AREA = ConstData.SE.KIRAKIRA,
+    CHANGE_QUALITY_TOWER = ConstData.SE.KIRAKIRA,
+}
+public struct SEList
+{
+    public const int SYSTEM_CANCEL = ConstData.SE.NO;
+    public const int CH_SELECT = ConstData.SE.SHA;
+    public const int YORISIRO_KAIKAE = ConstData.SE.KIRAKIRA;
+}
+/// <summary>
+/// Rows of StaticData_Resource.BGM played on the tower floors.
+/// </summary>
+public enum BGM_LIST
+{
+    VITAL = ConstData.BGM.FIELD1,
+    RHYTHM = ConstData.BGM.FIELD2,
+    DARK_FES = ConstData.BGM.FIELD3,
+}
+/// <summary>
+/// GameSystem.opning_flg: OFF until the opening has been seen (op_system sets 1).
+/// </summary>
+public enum OPNING_FLG
+{
+    OFF = 0,
+}
+/// <summary>
+/// Room.RoomObjectType values, named after what the room holds (ConstData.ROOMOBJ_TYPE).
+/// </summary>
+public enum ROOM_OBJECT_TYPE
+{
+    NONE = ConstData.ROOMOBJ_TYPE.NONE,
+    EVENT = ConstData.ROOMOBJ_TYPE.EVENT,
+}
+/// <summary>
+/// Room.RoomObjectType values, named after what RoomSystem does in the room.
+/// </summary>
+public enum ROOM_TYPE
+{
+    BATTLE = ConstData.ROOMOBJ_TYPE.ENEMY,
+    NORMAL = ConstData.ROOMOBJ_TYPE.EVENT,
+    BOX = ConstData.ROOMOBJ_TYPE.BOX,
+    UPSTAIRS = ConstData.ROOMOBJ_TYPE.UP_STAIRS,
+    SAVEROOM = ConstData.ROOMOBJ_TYPE.SAFE_ZONE,
+    REST = ConstData.ROOMOBJ_TYPE.TOWN,
+    WOUND = ConstData.ROOMOBJ_TYPE.NONE,
+    BOSS = ConstData.ROOMOBJ_TYPE.BOSS,
+}
+public class RoomImage
+{
+    /// <summary>
+    /// Room.RoomObjectType values that a battle's end reads and writes.
+    /// </summary>
+    public enum ROOM_OBJ
+    {
+        TREASURE_OPEN = ConstData.ROOMOBJ_TYPE.BOX,
+        BATTLE_END = ConstData.ROOMOBJ_TYPE.NONE,
+        BOSS_ROOM = ConstData.ROOMOBJ_TYPE.BOSS,
+    }
+}
+public enum MEMBER_SORT_TYPE
+{
+    GET = ConstData.M_SORT_TYPE.get,
+    NO = ConstData.M_SORT_TYPE.no,
+    RANK_UP = ConstData.M_SORT_TYPE.rare_up,
+    RANK_DOWN = ConstData.M_SORT_TYPE.rare_down,
+    ELEMENT = ConstData.M_SORT_TYPE.element,
+}
+public enum SORT_MODE
+{
+    MAX = ConstData.M_SORT_TYPE_NUM,
+}
+public enum SKILL_SORT_TYPE
+{
+    GET = ConstData.S_SORT_TYPE.get,
+    RANK_UP = ConstData.S_SORT_TYPE.rare_up,
+    RANK_DOWN = ConstData.S_SORT_TYPE.rare_down,
+    S_NO = ConstData.S_SORT_TYPE.s_no,
+}
+/// <summary>
+/// SkillParam.TYPE values.
+/// </summary>
+public enum SKILL_TYPE
+{
+    EXTRA = ConstData.SKILL_TYPE_HEEL,
+    ANALYZE = ConstData.SKILL_TYPE_ANALYZE,
+    SERCH = ConstData.SKILL_TYPE_ROOMSERCH,
+}
+/// <summary>
+/// LogSystem.Log types: a new message clears the panel, an added one scrolls.
+/// </summary>
+public enum LOG_TYPE
+{
+    SYSTEM_MSG = ConstData.LOG_TYPE_NEW,
+    BATTLE_MSG = ConstData.LOG_TYPE_ADD,
+}
+public enum HISTORY_TEXT_TYPE
+{
+    BATTLE = ConstData.LOG_TYPE_ADD,
+}
+/// <summary>
+/// get_battle_msg id of the damage line.
+/// </summary>
+public enum LOG_TEXT_TYPE
+{
+    BATTLE_DEFAULT = 1,
+}
+/// <summary>
+/// string_data.set_posi: 0 centre, 1 left.
+/// </summary>
+public enum POSI
+{
+    UP_LEFT = 1,
+}
+public enum Element_no
+{
+    none = ConstData.ROOM_ELEMENT.NONE,
+}
+public struct Element
+{
+    public const int FIRE = ConstData.ROOM_ELEMENT.FIRE;
+    public const int WATER = ConstData.ROOM_ELEMENT.WATER;
+    public const int WIND = ConstData.ROOM_ELEMENT.WIND;
+    public const int GROUND = ConstData.ROOM_ELEMENT.GROUND;
+}
+public class Action
+{
+    /// <summary>
+    /// Unit.action values; EFFECT marks a turn used up by a status effect.
+    /// </summary>
+    public struct ACTION
+    {
+        public const int ATTACK = ConstData.ACT.ATTACK;
+        public const int SKILL = ConstData.ACT.SKILL;
+        public const int ESCAPE = ConstData.ACT.ESCAPE;
+        public const int EFFECT = ConstData.ACT.SKIP;
+        public const int ABILITY = ConstData.ACT.ABILITY;
+    }
+}
+public class StateError
+{
+    public struct CODE
+    {
+        public const int BIND = ConstData.STATE_ERR_CURSE;
+    }
+}
+public class StaticData_Ability
+{
+    public const int ABILITY_006_TAINAIJOUKA = 6;
+    public const int ABILITY_024_YASEIHANNOU = 24;
+    public const int ABILITY_043_DEIRU_SEISHIN = 43;
+    public const int ABILITY_044_KENSIN_D = 44;
+    public const int ABILITY_045_YASEIHUKKATU = 45;
+    public const int ABILITY_046_EENARI = 46;
 }

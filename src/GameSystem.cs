@@ -36,6 +36,31 @@ public class GameSystem : MonoBehaviour
 
 	public static int playTimer=0;
 
+	public const int PARTY_MAX = ConstData.PARTY_NUM;
+	public const int ENEMY_MAX = ConstData.ROOM_ENEMY_MAX;
+
+	// 2nd argument of LogTable.LogSet: a new message or one added below
+	public const int LOGTYPE_000_SELF = ConstData.LOG_TYPE_NEW, LOGTYPE_001_DAMAGE = ConstData.LOG_TYPE_ADD;
+
+	// jtext.get_battle_msg ids (the ailments as Unit.state_err_exe and the abilities apply them)
+	public const int BATTLE_HAVE_ALREADY = 51, BATTLE_TAKED_DAMAGE = 44, BATTLE_HEALED = 43, BATTLE_DEMON_ABSORB = 39,
+		BATTLE_CHANGE_MAGIC = 45, BATTLE_CHANGE_ABILITY = 46, BATTLE_CONSUME = 49, BATTLE_POISON_DAMAGE = 12,
+		BATTLE_INACT_POISON = 9, BATTLE_SLEEP = 10,
+		BATTLE_GAIN_SHIBIRE = 26, BATTLE_GAIN_POISON = 28, BATTLE_GAIN_CHARM = 27, BATTLE_GAIN_CONFUSION = 30, BATTLE_GAIN_SLEEP = 29,
+		BATTLE_LOST_SHIBIRE = 32, BATTLE_LOST_POISON = 24, BATTLE_LOST_CHARM = 36, BATTLE_LOST_CONFUSION = 34, BATTLE_LOST_SLEEP = 33;
+
+	// jtext.get_udparam_msg ids
+	public const int UDPARAM_000_SLASH2DOWN = 0, UDPARAM_001_SLASH2RECOVER_DOWN = 1, UDPARAM_002_WATER2DOWN = 2, UDPARAM_003_WATER2RECOVER_DOWN = 3,
+		UDPARAM_004_GROUND2DOWN = 4, UDPARAM_005_GROUND2RECOVER_DOWN = 5, UDPARAM_006_FIRE2DOWN = 6, UDPARAM_007_FIRE2RECOVER_DOWN = 7,
+		UDPARAM_008_SLASH2UP = 8, UDPARAM_009_SLASH2RECOVER_UP = 9, UDPARAM_010_WATER2UP = 10, UDPARAM_011_WATER2RECOVER_UP = 11,
+		UDPARAM_012_GROUND2UP = 12, UDPARAM_013_GROUND2RECOVER_UP = 13, UDPARAM_014_FIRE2UP = 14, UDPARAM_015_FIRE2RECOVER_UP = 15,
+		UDPARAM_016_WIND2DOWN = 16, UDPARAM_017_WIND2RECOVER_DOWN = 17, UDPARAM_018_WIND2UP = 18, UDPARAM_019_WIND2RECOVER_UP = 19,
+		UDPARAM_020_THRUST2DOWN = 20, UDPARAM_021_THRUST2RECOVER_DOWN = 21, UDPARAM_022_THRUST2UP = 22, UDPARAM_023_THRUST2RECOVER_UP = 23,
+		UDPARAM_024_BLOW2DOWN = 24, UDPARAM_025_BLOW2RECOVER_DOWN = 25, UDPARAM_026_BLOW2UP = 26, UDPARAM_027_BLOW2RECOVER_UP = 27;
+
+	// jtext.get_battle_msg ids of the battle's course
+	public enum MEMBER_TURN_MSG_NO { MEMBER_DEAD = 2, MEMBER_APPEAR = 4, ENEMY_DEAD = 5, BATTLE_END = 6, ALL_MEMBER_DEAD = 14 }
+
 	private bool ready;
 
 	/// <summary>
@@ -480,7 +505,7 @@ public class GameSystem : MonoBehaviour
 		GameObject Take;
 		for(int i = 0;i<4;i++){
 			if (RoomSystem.CharaFrame[i] != null)Take = RoomSystem.CharaFrame[i];else continue;
-			if(Take.GetComponent<Unit>().get_BattleParam().Ability==(float)ABILITY.COAL)
+			if(Take.GetComponent<Unit>().get_BattleParam().Ability==(float)ConstData.ABILITY.greed)
 			{ // カリ×煉獄骸持ちだと追加ドロップ。
 				get_num = get_num + UnityEngine.Random.Range(0,3)
 				                  + (int)(Tower.nowfloor_get()/10);

@@ -9,7 +9,7 @@ public class NowFloor : MonoBehaviour {
 		if(GameSystem.tansaku_flg){
 			// Non-normal towers show a one-based small floor index, so small_now_kaiso 0 displays
 			// as floor 1.
-			if(GameSystem.Tower.tower_type!=TOWER_TYPE.NORMAL){
+			if(GameSystem.Tower.tower_type!=ConstData.TOWER_TYPE.NORMAL){
 				transform.FindChild("text").GetComponent<string_data>().data
 				=GameSystem.jtext.get_common_msg(62)
 				+GameSystem.jtext.numeric_changer((GameSystem.Tower.small_now_kaiso+1).ToString())

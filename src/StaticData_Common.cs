@@ -3,6 +3,23 @@ using UnityEngine;
 public class StaticData_Common : MonoBehaviour {
 
 	public static fade_system fade_sys;
+
+	// Attack elements (japanese_textdata.get_element_name)
+	public const int ELEMENT_000_NOELEMENT = 0, ELEMENT_001_SLASH = 1, ELEMENT_002_BLOW = 2, ELEMENT_003_THRUST = 3, ELEMENT_004_FIRE = 4,
+		ELEMENT_005_WATER = 5, ELEMENT_006_WIND = 6, ELEMENT_007_GROUND = 7, ELEMENT_008_TRICKEL = 8;
+	// BattleParam.state_err ids: what each one does is in Unit.state_err_exe and the abilities that give it
+	public const int STATE_ERR_NONE = ConstData.STATE_ERR_NONE, STATE_ERR_0_SHIBIRE = ConstData.STATE_ERR_POISON,
+		STATE_ERR_1_POIZON = ConstData.STATE_ERR_SLEEP, STATE_ERR_2_CHARM = ConstData.STATE_ERR_CHARM, STATE_ERR_3_CONFUSION = ConstData.STATE_ERR_CURSE,
+		STATE_ERR_4_SLEEP = ConstData.STATE_ERR_PARALYZE, STATE_ERR_5_ST_UP = ConstData.STATE_ERR_PARAM_UP, STATE_ERR_6_ST_DOWN = ConstData.STATE_ERR_PARAM_DOWN;
+	// BattleParam.ud_param slots
+	public const int UD_PARAM_1_SLASH = ConstData.UD_PARAM.AT, UD_PARAM_2_BLOW = ConstData.UD_PARAM.DF, UD_PARAM_3_THRUST = ConstData.UD_PARAM.AGI,
+		UD_PARAM_4_WIND = ConstData.UD_PARAM.DEX, UD_PARAM_5_FIRE = ConstData.UD_PARAM.INT, UD_PARAM_6_WATER = ConstData.UD_PARAM.SLASH, UD_PARAM_9_GROUND = ConstData.UD_PARAM.FIRE;
+	// get_common_msg ids
+	public const int COMMONMSG_071_STATE_REGIST = 71, COMMONMSG_072_STATE_UP = 72, COMMONMSG_073_STATE_RESIST = 73;
+	// Effect_Anim rows
+	public const int EFFECT_019_CONSUME = 19, EFFECT_043_KYUSYU = 43;
+	// Unit.action values
+	public const int BATTLE_ACTION_000_ATTACK = ConstData.ACT.ATTACK, BATTLE_ACTION_001_SKILL = ConstData.ACT.SKILL, BATTLE_ACTION_002_ESCAPE = ConstData.ACT.ESCAPE;
 	
 	//ステータス詳細表示
 	public static void create_StatusPrint( MEMBERBOX_NO bno ) {
@@ -89,7 +106,7 @@ public class StaticData_Common : MonoBehaviour {
 	}
 
 	//エフェクト
-	public static void create_effect( int no, Vector3 target, bool cri_flg, bool ud_flg ){
+	public static void create_effect( int no, Vector3 target, bool cri_flg = false, bool ud_flg = false ){
 		Quaternion rotate = new Quaternion(0,0,0,0);
 		GameObject EFmas = (GameObject)Resources.Load("Infinity/prefab/Room/EFFECT");
 		GameObject EffectS;

@@ -8,6 +8,9 @@ using UnityEngine.UI;
 /// </summary>
 public abstract class Unit : MonoBehaviour
 {
+	// BattleParam.state_err ids of the five ailments (StaticData_Common.STATE_ERR_*)
+	public enum state_err { poison = StaticData_Common.STATE_ERR_0_SHIBIRE, sleep = StaticData_Common.STATE_ERR_1_POIZON,
+		ice = StaticData_Common.STATE_ERR_2_CHARM, confuse = StaticData_Common.STATE_ERR_3_CONFUSION, paralyze = StaticData_Common.STATE_ERR_4_SLEEP }
 	public PARTY_NO PartyNo;	//いるばしょ
 	public MemberParam m_param;	//プレイヤーのパラメータ
 	public EnemyParam e_param;	//敵のパラメータ
@@ -140,7 +143,7 @@ public abstract class Unit : MonoBehaviour
 	}
 
     //タイプと属性を指定して、残りHPが減る処理
-    public void Damage(int d, int el, bool d_log_on)
+    public void Damage(int d, int el, bool d_log_on = true)
     {
         int damage = d;
 
@@ -354,7 +357,7 @@ public abstract class Unit : MonoBehaviour
     /// Heals d HP and caps at the base max HP. Zero does nothing and logs nothing. The popup shows
     /// the requested amount, not the amount actually restored after the cap.
     /// </summary>
-    public void Heal(int d, bool log_on)
+    public void Heal(int d, bool log_on = true)
     {
         int damage = d;
 

@@ -919,7 +919,7 @@ public class Userdata
     /// <summary>
     /// Returns def only when the key is absent.
     /// </summary>
-    public static int load_int(string key,int def) {
+    public static int load_int(string key,int def = 0) {
         if (ES2.Exists(key))
         {
              return ES2.Load<int>(key);

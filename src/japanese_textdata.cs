@@ -743,7 +743,7 @@ public class japanese_textdata {
   /// General messages. a and b are used only by the cases that name them. Where a passes through
   /// numeric_changer it must contain digits, because any other character is dropped.
   /// </summary>
-  public string get_common_msg(int no, string a, string b) {
+  public string get_common_msg(int no, string a = "", string b = "") {
     switch (no) {
       case 0: return ("宝箱を発見した");
       case 1: return (a + "の" + "書をＧＥＴ！");//●●●の●をＧＥＴ！
@@ -899,7 +899,7 @@ public class japanese_textdata {
   /// <summary>
   /// Event and trap messages. a and b are read only by the cases that name them.
   /// </summary>
-  public string get_trap_msg(int no, string a, string b) {
+  public string get_trap_msg(int no, string a, string b = "") {
     switch (no) {
       case 0: return ("魂石を各" + numeric_changer(a) + "個手に入れた");
       case 1: return ("鍵を各１個手に入れた");
