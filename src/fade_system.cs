@@ -61,6 +61,7 @@ public class fade_system : MonoBehaviour {
 					transform.localPosition = new Vector3(0 ,0,1);
 					start_flg = false;
 					SceneManager.LoadScene(target_scene); 
+					scene_change_off();
 				}
 			}
 			else{
@@ -69,6 +70,7 @@ public class fade_system : MonoBehaviour {
 					transform.localPosition = new Vector3(0,0,1);
 					start_flg = false;
 					SceneManager.LoadScene(target_scene); 
+					scene_change_off();
 				}
 			}
 		}

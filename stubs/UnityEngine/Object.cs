@@ -138,7 +138,7 @@ namespace UnityEngine
 				found = parts.Length == 1 ? root.transform.Search(parts[0]) : root.name == parts[0] ? root.transform.Path(parts, 1, false) : null;
 				if (found != null) return found.go;
 			}
-			var g = new GameObject(parts[0]);
+			var g = Array.Find(Engine.Roots(), r => r.name == parts[0]) ?? new GameObject(parts[0]);
 			return g.transform.Path(parts, 1, true).go;
 		}
 

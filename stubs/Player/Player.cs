@@ -1,0 +1,184 @@
+// The host's part, what the Unity player does for this game (not Unity): builds the Title scene,
+// keeps the scene table (the objects each scene needs that the repository's missing scenes and
+// prefabs would hold, with their inspector values), runs frames and takes typed commands:
+//   tap <object path> <Component> [field=value ...]   show   frames <n>   back   quit
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.Audio;
+
+public static class Player
+{
+	/// <summary>For each scene that the code loads, the objects whose Awake/Start/Update its jobs need.</summary>
+	public static readonly Dictionary<string, System.Action> Scenes = new Dictionary<string, System.Action>
+	{
+		["Title"] = () =>
+		{
+			if (!Engine.Roots().Any(g => g.name == "GameSystem")) BuildGameSystem();
+			Make("touchtostart", typeof(touchtostart));
+			Make("touchtostart/btn").SetActive(false);
+		},
+		["opening"] = () =>
+		{
+			Set(Make("op_system", typeof(AudioSource), typeof(op_system)).GetComponent<op_system>(), "end_no", 2);
+			for (int i = 0; i <= 2; i++)
+			{
+				var black = Make("black" + i, typeof(black_fade_off));
+				black.GetComponent<black_fade_off>().my_timing = i;
+				black.GetComponent<SpriteRenderer>().color = new Color(0, 0, 0, 1);
+			}
+		},
+		["Town"] = () =>
+		{
+			for (int i = 0; i < 4; i++)
+				Make("partyArea/CharaFrame_Mini" + (i + 1), typeof(CharaFrame_Mini)).GetComponent<CharaFrame_Mini>().p_no = i;
+			Make("TownSystem", typeof(TownSystem));
+		},
+	};
+
+	static void BuildGameSystem()
+	{
+		var gs = new GameObject("GameSystem");
+		var fade = Make("GameSystem/fade_system");
+		var f = fade.AddComponent<fade_system>();
+		f.speed = 1f; f.start_posi_x = -8f; f.end_posi_x = 8f; f.start_posi_y = -5f; f.end_posi_y = 5f;
+		Make("GameSystem/bgm_manager", typeof(AudioSource), typeof(bgm_manager));
+		Make("GameSystem/se_manager", typeof(SE_manager));
+		Make("GameSystem/ConfigPopUp").SetActive(false);
+		foreach (var name in new[] { "BGM", "SE" })
+		{
+			var v = Make("GameSystem/ConfigPopUp/Volume/" + name + "_Volume", typeof(volume)).GetComponent<volume>();
+			v.mixer = Resources.Load<AudioMixer>("Common/mixer");
+			v.TargetVolume_Name = name + "_Volume";
+		}
+		gs.AddComponent<GameSystem>();
+	}
+
+	static GameObject Make(string path, params Type[] components)
+	{
+		var g = GameObject.Find(path);
+		foreach (var t in components) g.GetComponent(t);
+		return g;
+	}
+	static Component GetComponent(this GameObject g, Type t)
+	{
+		return (Component)typeof(GameObject).GetMethod("GetComponent", Type.EmptyTypes).MakeGenericMethod(t).Invoke(g, null);
+	}
+
+	/// <summary>A new start of the player, as a new process has it: no objects, no loaded tables.</summary>
+	public static void Boot()
+	{
+		Engine.Reset();
+		StaticData_Resource.Loaded = false;
+		Engine.sceneBuilder = scene => { if (Scenes.TryGetValue(scene, out var build)) build(); };
+		Engine.activeScene = "Title";
+		Scenes["Title"]();
+		Settle();
+	}
+
+	/// <summary>Runs frames until no scene load or fade is pending (at most 2000).</summary>
+	public static void Settle()
+	{
+		int n = 0;
+		bool loading;
+		do { loading = Engine.LoadPending; Engine.Frame(); n++; }
+		while (n < 2000 && !Engine.quit && (loading || Engine.LoadPending || Fading));
+	}
+	static bool Fading
+	{
+		get { var f = StaticData_Common.fade_sys; return f != null && (f.start_flg || f.end_flg); }
+	}
+
+	/// <summary>Carries out one typed command; false once the player has ended.</summary>
+	public static bool Run(string line)
+	{
+		var words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) return !Engine.quit;
+		switch (words[0])
+		{
+			case "tap":
+				Tap(words[1], words.Length > 2 ? words[2] : null, words.Skip(3).ToArray());
+				break;
+			case "show":
+				foreach (var s in Show()) Engine.output(s);
+				return !Engine.quit;
+			case "frames":
+				for (int i = int.Parse(words[1]); i > 0 && !Engine.quit; i--) Engine.Frame();
+				break;
+			case "back":
+				Engine.Back();
+				break;
+			case "quit":
+				Engine.quit = true;
+				break;
+			default:
+				Engine.output("unknown command: " + words[0]);
+				return !Engine.quit;
+		}
+		if (!Engine.quit) Settle();
+		return !Engine.quit;
+	}
+
+	static void Tap(string path, string component, string[] fields)
+	{
+		var g = GameObject.Find(path);
+		if (component != null)
+		{
+			var type = typeof(GameSystem).Assembly.GetType(component) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + component);
+			if (type == null) { Engine.output("unknown component: " + component); return; }
+			var c = g.GetComponent(type);
+			foreach (var f in fields)
+			{
+				int eq = f.IndexOf('=');
+				Set(c, f.Substring(0, eq), f.Substring(eq + 1));
+			}
+		}
+		Engine.Tap(g);
+	}
+
+	/// <summary>Sets a public field as the inspector does: numbers, flags, strings, enums and the id structs.</summary>
+	static void Set(object target, string name, object value)
+	{
+		var field = target.GetType().GetField(name, BindingFlags.Public | BindingFlags.Instance);
+		var t = field.FieldType;
+		string s = Convert.ToString(value, CultureInfo.InvariantCulture);
+		object v;
+		if (t == typeof(string)) v = s;
+		else if (t.IsEnum) v = Enum.Parse(t, s);
+		else if (t == typeof(int) || t == typeof(float) || t == typeof(bool)) v = Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
+		else v = t.GetMethod("op_Explicit", new[] { typeof(int) }).Invoke(null, new object[] { int.Parse(s) });
+		field.SetValue(target, v);
+	}
+
+	/// <summary>The active scene, then each active object's path and the text it displays.</summary>
+	public static List<string> Show()
+	{
+		var lines = new List<string> { "scene: " + Engine.activeScene };
+		foreach (var root in Engine.Roots()) List(root.transform, root.name, lines);
+		return lines;
+	}
+	static void List(Transform t, string path, List<string> lines)
+	{
+		if (!t.gameObject.activeInHierarchy) return;
+		var texts = new List<string>();
+		foreach (var c in t.GetComponents<Component>())
+		{
+			if (c is TextMesh tm && !string.IsNullOrEmpty(tm.text) && t.GetComponents<string_data>().Length == 0) texts.Add(tm.text);
+			if (c is string_data sd && !string.IsNullOrEmpty(sd.data)) texts.Add(sd.data);
+			if (c is string_data_old so && !string.IsNullOrEmpty(so.data)) texts.Add(so.data);
+		}
+		lines.Add(path + (texts.Count > 0 ? "  \"" + string.Join("\" \"", texts) + "\"" : ""));
+		foreach (Transform child in t) List(child, path + "/" + child.name, lines);
+	}
+
+	static void Main()
+	{
+		Boot();
+		string line;
+		while (!Engine.quit && (line = Console.ReadLine()) != null)
+			Run(line);
+	}
+}
