@@ -29,6 +29,7 @@ public class StartTests : Game
 		Assert.Equal("opening", Scene);
 		Type("tap op_system");
 		Assert.Equal("Town", Scene);
+		Assert.True(Camera.main.GetComponent<GUILayer>().enabled);	// the fade cover has slid away
 
 		Player.Boot();
 		Assert.Contains("load", Log);

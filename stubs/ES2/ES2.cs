@@ -9,33 +9,25 @@ using System.Text.Json;
 
 public static class ES2
 {
-	static Dictionary<string, JsonElement> store;
-	static string storePath;
-
 	static string FilePath
 	{
 		get { return Path.Combine(Environment.GetEnvironmentVariable("ES2_DIR") ?? Directory.GetCurrentDirectory(), "save.json"); }
 	}
 
+	/// <summary>Every key, as the file holds them now.</summary>
 	static Dictionary<string, JsonElement> Store()
 	{
-		string path = FilePath;
-		if (store == null || storePath != path)
-		{
-			storePath = path;
-			store = File.Exists(path)
-				? JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(path))
-				: new Dictionary<string, JsonElement>();
-		}
-		return store;
+		return File.Exists(FilePath)
+			? JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(FilePath))
+			: new Dictionary<string, JsonElement>();
 	}
 
 	static void Put(string key, object value)
 	{
 		var data = Store();
 		data[key] = JsonSerializer.SerializeToElement(value);
-		Directory.CreateDirectory(Path.GetDirectoryName(storePath));
-		File.WriteAllText(storePath, JsonSerializer.Serialize(data));
+		Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+		File.WriteAllText(FilePath, JsonSerializer.Serialize(data));
 	}
 
 	public static void Save<T>(T value, string key) { Put(key, value); }
