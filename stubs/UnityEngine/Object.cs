@@ -299,7 +299,6 @@ namespace UnityEngine
 		/// <summary>Builds the objects of a scene after it becomes the active one.</summary>
 		public static Action<string> sceneBuilder;
 		public static Action<string> output = Console.WriteLine;
-		public static int frameCount;
 
 		public static bool LoadPending { get { return pendingScene != null; } }
 
@@ -349,10 +348,8 @@ namespace UnityEngine
 			return true;
 		}
 
-		public static readonly List<Exception> errors = new List<Exception>();
 		static void Report(Exception e)
 		{
-			errors.Add(e);
 			output("Exception: " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n')[0].Trim());
 		}
 
@@ -368,7 +365,6 @@ namespace UnityEngine
 		/// <summary>One frame: Start for new components, Update for all, then the end-of-frame work.</summary>
 		public static void Frame()
 		{
-			frameCount++;
 			var snapshot = all.ToArray();
 			foreach (var c in snapshot)
 				if (Runs(c) && !c.started) { c.started = true; Call(c, "Start"); }
@@ -451,8 +447,8 @@ namespace UnityEngine
 		/// <summary>Clears every object, for a fresh start of the Player in the same process.</summary>
 		public static void Reset()
 		{
-			roots.Clear(); all.Clear(); destroys.Clear(); errors.Clear();
-			pendingScene = null; activeScene = ""; quit = false; escape = false; frameCount = 0; time = 0;
+			roots.Clear(); all.Clear(); destroys.Clear();
+			pendingScene = null; activeScene = ""; quit = false; escape = false; time = 0;
 			PlayerPrefs.Clear();
 		}
 	}
