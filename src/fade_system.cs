@@ -61,7 +61,6 @@ public class fade_system : MonoBehaviour {
 					transform.localPosition = new Vector3(0 ,0,1);
 					start_flg = false;
 					SceneManager.LoadScene(target_scene); 
-					scene_change_off();
 				}
 			}
 			else{
@@ -70,7 +69,6 @@ public class fade_system : MonoBehaviour {
 					transform.localPosition = new Vector3(0,0,1);
 					start_flg = false;
 					SceneManager.LoadScene(target_scene); 
-					scene_change_off();
 				}
 			}
 		}

@@ -40,6 +40,13 @@ public abstract class Game : IDisposable
 		Type("frames 110", "tap touchtostart", "tap touchtostart/btn/start GameStart_btn");
 	}
 
+	/// <summary>A first start, through the opening, to Town.</summary>
+	protected void ToTown()
+	{
+		StartFromTitle();
+		Type("tap op_system", "tap op_system", "tap op_system", "tap op_system");
+	}
+
 	protected string Shown(string path)
 	{
 		foreach (var line in Player.Show())

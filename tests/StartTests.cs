@@ -61,6 +61,24 @@ public class StartTests : Game
 	}
 
 	[Fact]
+	public void BackToTitleSavesAndANewGameSystemLoadsIt()
+	{
+		ToTown();
+		var first = GameObject.Find("GameSystem");
+		GameSystem.guild.KyokaStone[1] = 7;
+		Type("tap menu/title ChangeScene scene_name=Title", "frames 110");
+		Assert.Equal("Title", Scene);
+		Assert.True(first == null);
+		Assert.Contains("load", Log);
+		Assert.Equal("touch to start", Shown("touchtostart/text"));
+		Type("tap touchtostart", "tap touchtostart/btn/start GameStart_btn");
+		Assert.Equal("Town", Scene);
+
+		Player.Boot();
+		Assert.Equal(7, GameSystem.guild.KyokaStone[1]);
+	}
+
+	[Fact]
 	public void GameEndButtonEndsThePlayer()
 	{
 		Type("frames 110", "tap touchtostart");

@@ -42,9 +42,6 @@ public static class Player
 	static void BuildGameSystem()
 	{
 		var gs = new GameObject("GameSystem");
-		var fade = Make("GameSystem/fade_system");
-		var f = fade.AddComponent<fade_system>();
-		f.speed = 1f; f.start_posi_x = -8f; f.end_posi_x = 8f; f.start_posi_y = -5f; f.end_posi_y = 5f;
 		Make("GameSystem/bgm_manager", typeof(AudioSource), typeof(bgm_manager));
 		Make("GameSystem/se_manager", typeof(SE_manager));
 		Make("GameSystem/ConfigPopUp").SetActive(false);
@@ -55,6 +52,16 @@ public static class Player
 			v.TargetVolume_Name = name + "_Volume";
 		}
 		gs.AddComponent<GameSystem>();
+	}
+
+	/// <summary>Every scene's own cover, over the screen and sliding away (end_flg set).</summary>
+	static void BuildScene(string scene)
+	{
+		var f = new GameObject("fade_system").AddComponent<fade_system>();
+		f.speed = 1f; f.start_posi_x = -8f; f.end_posi_x = 8f; f.start_posi_y = -5f; f.end_posi_y = 5f;
+		f.end_flg = true;
+		f.transform.localPosition = new Vector3(0, 0, 1);
+		if (Scenes.TryGetValue(scene, out var build)) build();
 	}
 
 	static GameObject Make(string path, params Type[] components)
@@ -73,13 +80,13 @@ public static class Player
 	{
 		Engine.Reset();
 		StaticData_Resource.Loaded = false;
-		Engine.sceneBuilder = scene => { if (Scenes.TryGetValue(scene, out var build)) build(); };
+		Engine.sceneBuilder = BuildScene;
 		Engine.activeScene = "Title";
-		Scenes["Title"]();
+		BuildScene("Title");
 		Settle();
 	}
 
-	/// <summary>Runs frames until no scene load or fade is pending (at most 2000).</summary>
+	/// <summary>Runs frames until no scene load or fade is pending (at most 2000); a new scene's cover takes over at its Start.</summary>
 	public static void Settle()
 	{
 		int n = 0;
@@ -89,7 +96,7 @@ public static class Player
 	}
 	static bool Fading
 	{
-		get { var f = StaticData_Common.fade_sys; return f != null && (f.start_flg || f.end_flg); }
+		get { var f = StaticData_Common.fade_sys; return f == null || f.start_flg || f.end_flg; }
 	}
 
 	/// <summary>Carries out one typed command; false once the player has ended.</summary>
