@@ -33,11 +33,37 @@ public static class Player
 		},
 		["Town"] = () =>
 		{
-			for (int i = 0; i < 4; i++)
-				Make("partyArea/CharaFrame_Mini" + (i + 1), typeof(CharaFrame_Mini)).GetComponent<CharaFrame_Mini>().p_no = i;
+			PartyPlates(false);
+			Make("infoArea/floor", typeof(NowFloor));
+			Make("infoArea/present_icon", typeof(present_icon));
+			Make("infoArea/ticket_gold", typeof(ticket_click));
+			Make("menu", typeof(TownMenu));
 			Make("TownSystem", typeof(TownSystem));
 		},
+		["FloorChange"] = () =>
+		{
+			Make("FloorChangeSystem", typeof(FloorChangeSystem));
+			Set(Make("up", typeof(FloorChangeUpDown)).GetComponent<FloorChangeUpDown>(), "up_flg", true);
+			Make("down", typeof(FloorChangeUpDown));
+		},
+		["CharaSelectParty"] = () =>
+		{
+			PartyPlates(true);
+			Make("back", typeof(CharaSelectPartyBack));
+			Make("CharaSelect", typeof(CharaSelect));
+		},
 	};
+
+	/// <summary>The four party plates; on the party screen a tap on one turns the list to its member.</summary>
+	static void PartyPlates(bool click_to_page)
+	{
+		for (int i = 0; i < 4; i++)
+		{
+			var plate = Make("partyArea/CharaFrame_Mini" + (i + 1), typeof(CharaFrame_Mini)).GetComponent<CharaFrame_Mini>();
+			plate.p_no = i;
+			plate.click_to_page = click_to_page;
+		}
+	}
 
 	static void BuildGameSystem()
 	{
