@@ -1,7 +1,7 @@
 // The host's part, what the Unity player does for this game (not Unity): builds the Title scene,
 // keeps the scene table (the objects each scene needs that the repository's missing scenes and
 // prefabs would hold, with their inspector values), runs frames and takes typed commands:
-//   tap <object path> <Component> [field=value ...]   show   frames <n>   back   quit
+//   tap <object path> <Component> [field=value ...]   type <object path> <text>   show   frames <n>   back   quit
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -52,6 +52,12 @@ public static class Player
 			Make("back", typeof(CharaSelectPartyBack));
 			Make("CharaSelect", typeof(CharaSelect));
 		},
+		["StatusCustom"] = () => Make("StatusCustom", typeof(StatusCustom)).transform.Find("stone").GetComponent<StoneInfo>(),
+		["SkillGet"] = () => Make("SkillGetSystem", typeof(SkillGetSystem)),
+		["SkillChange"] = () => Make("SkillGetSystem", typeof(SkillGetSystem)).transform.Find("stone").GetComponent<StoneInfo>(),
+		["ticket_change"] = () => Make("TicketSystem", typeof(TicketSystem)),
+		["yorishiro_change"] = () => Make("YorishiroChangeSystem", typeof(YorishiroChangeSystem)).transform.Find("stone").GetComponent<StoneInfo>(),
+		["Reward"] = () => Make("RewardSystem", typeof(RewardSystem)),
 	};
 
 	/// <summary>The four party plates; on the party screen a tap on one turns the list to its member.</summary>
@@ -141,6 +147,9 @@ public static class Player
 			case "frames":
 				for (int i = int.Parse(words[1]); i > 0 && !Engine.quit; i--) Engine.Frame();
 				break;
+			case "type":
+				GameObject.Find(words[1]).GetComponent<UnityEngine.UI.Text>().text = string.Join(" ", words.Skip(2));
+				break;
 			case "back":
 				Engine.Back();
 				break;
@@ -172,7 +181,7 @@ public static class Player
 		Engine.Tap(g);
 	}
 
-	/// <summary>Sets a public field as the inspector does: numbers, flags, strings, enums and the id structs.</summary>
+	/// <summary>Sets a public field as the inspector does: numbers, flags, strings, enums, the id structs and, by object path, components.</summary>
 	static void Set(object target, string name, object value)
 	{
 		var field = target.GetType().GetField(name, BindingFlags.Public | BindingFlags.Instance);
@@ -182,6 +191,7 @@ public static class Player
 		if (t == typeof(string)) v = s;
 		else if (t.IsEnum) v = Enum.Parse(t, s);
 		else if (t == typeof(int) || t == typeof(float) || t == typeof(bool)) v = Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
+		else if (typeof(Component).IsAssignableFrom(t)) v = GameObject.Find(s).GetComponent(t);
 		else v = t.GetMethod("op_Explicit", new[] { typeof(int) }).Invoke(null, new object[] { int.Parse(s) });
 		field.SetValue(target, v);
 	}
