@@ -52,6 +52,12 @@ public static class Player
 			Make("back", typeof(CharaSelectPartyBack));
 			Make("CharaSelect", typeof(CharaSelect));
 		},
+		["CharaSelectTraining"] = () =>
+		{
+			Make("infoArea/kagi", typeof(KeyInfo));
+			Make("infoArea/stone", typeof(StoneInfo));
+			Make("CharaSelect", typeof(CharaSelect));
+		},
 		["StatusCustom"] = () => Make("StatusCustom", typeof(StatusCustom)).transform.Find("stone").GetComponent<StoneInfo>(),
 		["SkillGet"] = () => Make("SkillGetSystem", typeof(SkillGetSystem)),
 		["SkillChange"] = () => Make("SkillGetSystem", typeof(SkillGetSystem)).transform.Find("stone").GetComponent<StoneInfo>(),
