@@ -130,6 +130,7 @@ public class Tower_Param
             for (int j = 0; j < 17; j++)
             {
                 room[i, j].hydeflg = true;
+                room[i, j].RoomObjectType = 0;
                 room[i, j].BoxRank = -1;
                 room[i, j].Enemy = new EnemyParam[3];
                 for (int k = 0; k < 3; k++)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -45,6 +46,46 @@ public abstract class Game : IDisposable
 	{
 		StartFromTitle();
 		Type("tap op_system", "tap op_system", "tap op_system", "tap op_system");
+	}
+
+	/// <summary>Town, the first two members into the party, and into the tower (the start room).</summary>
+	protected void IntoTower()
+	{
+		ToTown();
+		Type("tap menu/party ChangeScene scene_name=CharaSelectParty", "tap f0 CharaFrame_Party", "tap f1 CharaFrame_Party",
+			"tap back ChangeScene scene_name=Town", "tap menu/tansaku TansakuBtn", "tap YesNo_Popup/yes YesClick");
+		Idle();
+	}
+
+	/// <summary>Lets the room's log play out (auto mode ends).</summary>
+	protected void Idle()
+	{
+		for (int n = 0; n < 100 && RoomSystem.AutoMode; n++) Type("frames 20");
+	}
+
+	/// <summary>Makes a room next to the party (through an arrow that is shown) of the given kind and walks into it.</summary>
+	protected void WalkInto(int kind, int subType = 0)
+	{
+		var t = GameSystem.Tower;
+		string[] arrows = { "east", "west", "north", "south" };
+		int[] dx = { 1, -1, 0, 0 }, dy = { 0, 0, -1, 1 };
+		for (int d = 0; d < 4; d++)
+		{
+			int x = t.Now_X + dx[d], y = t.Now_Y + dy[d];
+			if (!GameObject.Find("RoomSystem/commandArea/move_cursor/" + arrows[d]).activeSelf || !t.move(x, y, true)) continue;
+			t.room[x, y].RoomObjectType = kind;
+			t.room[x, y].SubType = subType;
+			if (kind == 2) t.room[x, y].BoxRank = 1;
+			Type("tap RoomSystem/commandArea/move_cursor/" + arrows[d]);
+			Idle();
+			return;
+		}
+	}
+
+	/// <summary>The lines the room's log has shown.</summary>
+	protected string[] Logged()
+	{
+		return RoomSystem.logArea.GetComponent<LogSystem>().LogStore.Where(l => !string.IsNullOrEmpty(l)).ToArray();
 	}
 
 	protected string Shown(string path)

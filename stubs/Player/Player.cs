@@ -38,6 +38,8 @@ public static class Player
 			Make("infoArea/present_icon", typeof(present_icon));
 			Make("infoArea/ticket_gold", typeof(ticket_click));
 			Make("menu", typeof(TownMenu));
+			for (int type = 1; type <= 3; type++)
+				Make("tower_banner" + type, typeof(tower_banner)).GetComponent<tower_banner>().type = type;
 			Make("TownSystem", typeof(TownSystem));
 		},
 		["FloorChange"] = () =>
@@ -58,6 +60,22 @@ public static class Player
 			Make("infoArea/stone", typeof(StoneInfo));
 			Make("CharaSelect", typeof(CharaSelect));
 		},
+		["room"] = () =>
+		{
+			Make("MainCamera/MapSystem/scroll", typeof(scroll));
+			Make("MainCamera/MapSystem", typeof(MapSystem));
+			Make("minimap", typeof(MapSystem2));
+			Make("infoArea", typeof(room_infoarea));
+			Make("floor", typeof(NowFloor));
+			Make("position", typeof(string_data), typeof(NowPosition));
+			string[] arrows = { "east", "west", "north", "south" };
+			for (int dir = 0; dir < 4; dir++)
+				Make("RoomSystem/commandArea/move_cursor/" + arrows[dir], typeof(MoveMarkClick)).GetComponent<MoveMarkClick>().dir = dir;
+			Make("RoomSystem/logArea", typeof(LogSystem));	// its Start before RoomSystem's, which logs
+			Make("RoomSystem", typeof(RoomSystem));
+		},
+		["TowerHeal"] = () => Make("HealSystem", typeof(HealSystem)),
+		["Items"] = () => Make("ItemsSystem", typeof(ItemsSystem)),
 		["StatusCustom"] = () => Make("StatusCustom", typeof(StatusCustom)).transform.Find("stone").GetComponent<StoneInfo>(),
 		["SkillGet"] = () => Make("SkillGetSystem", typeof(SkillGetSystem)),
 		["SkillChange"] = () => Make("SkillGetSystem", typeof(SkillGetSystem)).transform.Find("stone").GetComponent<StoneInfo>(),
