@@ -76,4 +76,110 @@ public class TowerTests : Game
 		Tower.room[1, 3].RoomObjectType = 6;
 		Assert.True(Tower.move(1, 3, true));
 	}
+
+	int Copies(int no) { return GameSystem.guild.Member_Box.Where(b => b.Member.BaseParam.No.no == no).Sum(b => b.Member_Num); }
+	int Books(int no) { return GameSystem.guild.SkillBox.Where(b => b.skill_no == no).Sum(b => b.Num); }
+
+	[Fact]
+	public void OpenStairsLeadToTheNextFloorAndTheLootMovesInOnce()
+	{
+		ToTown();
+		GameSystem.guild.MaxFloor = 1;	// a floor reached before: its stairs are open
+		IntoTower();
+		Tower.get_member((CHARACTOR_NO)21);
+		Tower.getskill(52);
+		WalkInto(3);
+		Assert.Equal("上階層への繋がる部屋に辿り着いた", Logged().Last());
+		Type("tap RoomSystem/commandArea/btn_nextfloor GotoTown next_floor=true", "tap YesNo_Popup/yes YesClick");
+		Assert.Equal("Town", Scene);
+		Assert.Equal(2, GameSystem.guild.NowFloor);
+		Assert.Equal(1, GameSystem.guild.MaxFloor);
+		Assert.Equal("２階層", Shown("infoArea/floor/text"));
+
+		Player.Boot();
+		Assert.Equal(1, Copies(21));
+		Assert.Equal(1, Books(52));
+		Assert.False(GameSystem.tansaku_flg);
+	}
+
+	[Fact]
+	public void ARecordFloorsStairsAreSealedUntilTheBossFallsAndItsClearIsRewarded()
+	{
+		IntoTower();
+		WalkInto(3);
+		Assert.Equal(new[] { "上階層への繋がる部屋に辿り着いた", "しかし封印されている" }, Logged());
+		Assert.False(GameObject.Find("RoomSystem/commandArea/btn_nextfloor").activeSelf);
+
+		Tower.Up_Stairs_flg = true;	// as the boss's fall leaves it
+		Type("tap modoru ChangeScene scene_name=room");
+		Type("tap RoomSystem/commandArea/btn_nextfloor GotoTown next_floor=true", "tap YesNo_Popup/yes YesClick");
+		Assert.Equal(1, GameSystem.guild.MaxFloor);
+		Assert.Equal(new[] { 22, 22, 22, 22 }, GameSystem.guild.KyokaStone);	// twice the record in stones
+		Assert.Equal(new[] { 4, 4, 4, 4 }, GameSystem.guild.Key);
+		Assert.Equal(1, GameSystem.guild.Records.FastClear_Num);
+		Assert.Contains(Player.Show(), l => l.StartsWith("MainCamera/pop_up/text2") && l.Contains("２"));
+	}
+
+	[Fact]
+	public void TheStartRoomLeadsBackToTownWithTheLoot()
+	{
+		IntoTower();
+		Tower.get_member(CHARACTOR_NO.TIA);
+		Tower.get_member(CHARACTOR_NO.TIA);
+		Type("tap RoomSystem/commandArea/btn_modoru GotoTown next_floor=false", "tap YesNo_Popup/no NoClick");
+		Assert.Equal("room", Scene);
+		Type("tap RoomSystem/commandArea/btn_modoru", "tap YesNo_Popup/yes YesClick");
+		Assert.Equal("Town", Scene);
+		Assert.Equal(1, GameSystem.guild.NowFloor);
+		Assert.Equal(2, GameSystem.guild.Member_Box[1].Member_Num);	// one in the party, two more
+		Assert.True(GameObject.Find("menu").activeSelf);
+	}
+
+	[Fact]
+	public void TheSafeRoomHealsFromSpareCopiesAndShowsTheLoot()
+	{
+		IntoTower();
+		WalkInto(4);
+		Assert.Equal("不思議な力を感じる場所に辿り着いた", Logged()[0]);
+		var sword = GameSystem.guild.Member_Box[0].Member;
+		sword.BattleParam.HP = 10;
+		GameSystem.guild.MemberPut(CHARACTOR_NO.KAYURI);	// a spare copy
+		Type("tap heal ChangeScene scene_name=TowerHeal");
+		Assert.Equal("１０", Shown("f0/text_HP/text"));
+		Type("tap f0/heal heal_exe", "tap YesNo_Popup/yes YesClick");
+		Assert.Equal(sword.BaseParam.HP, sword.BattleParam.HP);
+		Assert.Equal(0, GameSystem.guild.Member_Box[0].Member_Num);
+		Type("tap f0/heal heal_exe");	// the last copy is not spent
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "YesNo_Popup");
+
+		Tower.get_member((CHARACTOR_NO)21);
+		Tower.getskill(52);
+		Type("tap modoru ChangeScene scene_name=room", "tap items ChangeScene scene_name=Items");
+		Assert.Equal("Items", Scene);
+		Assert.True(GameObject.Find("f0").GetComponent<CharaFrame_Items>() != null);
+		Assert.False(GameObject.Find("f1").activeSelf);
+		Type("tap skills btn_skill scene_name=Items_s");
+		Assert.Equal("ヒーリングの書", Shown("f0/name"));
+		Type("tap cards btn_yorisiro scene_name=Items_y", "tap modoru ChangeScene scene_name=room");
+		Assert.Equal("room", Scene);
+	}
+
+	[Fact]
+	public void InTheTowerThePartyScreenHealsWithASkillCharge()
+	{
+		IntoTower();
+		WalkInto(4);
+		var mage = GameSystem.guild.Member_Box[1].Member;
+		GameSystem.guild.Member_Box[0].Member.BattleParam.HP = 10;
+		int charges = mage.BattleParam.skill_num;
+		mage.BattleParam.skill = 52;	// a healing book
+		mage.BattleParam.Ability = 49;	// that heals everyone
+		Type("tap party ChangeScene scene_name=CharaSelectParty");
+		Assert.False(GameObject.Find("f0/heal").activeSelf);
+		Type("tap f1/heal taiki_heal");
+		Assert.Equal(charges - 1, mage.BattleParam.skill_num);
+		Assert.True(GameSystem.guild.Member_Box[0].Member.BattleParam.HP > 10);
+		Type("tap CharaSelect/modoru ChangeScene");
+		Assert.Equal("room", Scene);
+	}
 }
