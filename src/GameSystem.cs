@@ -743,15 +743,15 @@ public class GameSystem : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Picks a random NONE or EVENT room and moves there. Range's exclusive upper bound keeps the
-	/// last row and column from ever being chosen, and the loop never ends if no such room exists.
+	/// Picks a random NONE or EVENT room and moves there. The loop never ends if no such room
+	/// exists.
 	/// </summary>
 	public void random_jump()
 	{
 		while(true)
 		{
-			int random_x = UnityEngine.Random.Range(0,Tower.X_NUM-1);
-			int random_y = UnityEngine.Random.Range(0,Tower.Y_NUM-1);
+			int random_x = UnityEngine.Random.Range(0,Tower.X_NUM);
+			int random_y = UnityEngine.Random.Range(0,Tower.Y_NUM);
 			
 			if(Tower.room[random_x,random_y].RoomObjectType == (int)ROOM_OBJECT_TYPE.NONE
 			   || Tower.room[random_x,random_y].RoomObjectType == (int)ROOM_OBJECT_TYPE.EVENT)

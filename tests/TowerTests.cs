@@ -182,4 +182,97 @@ public class TowerTests : Game
 		Type("tap CharaSelect/modoru ChangeScene");
 		Assert.Equal("room", Scene);
 	}
+
+	int Loot() { return Tower.GetCard_Box.Sum(b => b.Member_Num) + Tower.GetSkill_Box.Sum(b => b.Num); }
+
+	[Fact]
+	public void ABoxOpensWithAKeyAndAFailedTryBreaksIt()
+	{
+		IntoTower();
+		WalkInto(2);
+		Assert.Equal("宝箱を発見した", Logged().Last());
+		Assert.True(GameObject.Find("RoomSystem/BoxSystem").activeSelf);
+		Assert.False(RoomSystem.MoveMode);
+
+		int tries = 0;
+		while (GameSystem.guild.Key[0] > 0 && Tower.Now_Room().BoxRank != -1 && !RoomSystem.BattleMode && tries++ < 3)
+		{
+			Tower.room[Tower.Now_X, Tower.Now_Y].BoxRank = 6;
+			GameObject.Find("RoomSystem/BoxSystem").GetComponent<BoxSystem>().Rank = 6;	// hard to pick
+			Type("tap RoomSystem/BoxSystem/keyArea/dou KeyClick key_type=0");
+			Idle();
+		}
+		Assert.True(GameSystem.guild.Key[0] < 3);
+		Assert.True(RoomSystem.BattleMode || Logged().Contains("宝箱の鍵開けに失敗し鍵は壊れた") || Tower.Now_Room().BoxRank == -1);
+
+		if (RoomSystem.BattleMode) return;	// a mimic
+		int loot = Loot();
+		Tower.room[Tower.Now_X, Tower.Now_Y].BoxRank = 1;
+		GameObject.Find("RoomSystem/BoxSystem").SetActive(true);
+		Type("tap RoomSystem/BoxSystem/keyArea/kuro KeyClick key_type=3");	// the black key never fails nor wakes a mimic
+		Idle();
+		Assert.Equal(2, GameSystem.guild.Key[3]);
+		Assert.Equal(loot + 1, Loot());
+		Assert.Equal(-1, Tower.Now_Room().BoxRank);
+		Assert.EndsWith("ＧＥＴ！", Shown("CharaFrame_PopUp/msg"));
+		Assert.True(RoomSystem.MoveMode);
+	}
+
+	[Fact]
+	public void UnderTheTrialABoxsTopPrizeGivesTheOneBelow()
+	{
+		IntoTower();
+		WalkInto(2);
+		var box = GameObject.Find("RoomSystem/BoxSystem").GetComponent<BoxSystem>();
+		box.Rank = 6;
+		for (int type = 0; type < 2; type++)
+			for (int i = 0; i < 200; i++) { box.Type = type; box.BoxOpen(); }
+		Assert.True(GameSystem.TaikenBanFLG);
+		Assert.DoesNotContain(Tower.GetSkill_Box.Where(b => b.Num > 0), b => TableData.SkillTable[b.skill_no].Rank == 4);
+		Assert.DoesNotContain(Tower.GetCard_Box.Where(b => b.Member_Num > 0), b => b.Member.BaseParam.Rank == 4);
+		Assert.Contains(Tower.GetSkill_Box.Where(b => b.Num > 0), b => TableData.SkillTable[b.skill_no].Rank == 3);
+	}
+
+	[Fact]
+	public void AnEventRoomOffersItsChoices()
+	{
+		IntoTower();
+		WalkInto(1, 1);	// two boxes appear
+		Assert.Equal("目の前に２つの箱が出現した", Shown("MainCamera/pop_up/text1"));
+		Assert.Equal("何もしない", Shown("trap_msgs/msg2/text"));
+		Assert.False(RoomSystem.MoveMode);
+		Type("tap trap_msgs/msg2 trap_msg_obj no=2");
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "trap_msgs");
+		Assert.True(RoomSystem.MoveMode);
+		Assert.Equal(6, Tower.Now_Room().RoomObjectType);	// the event is spent
+
+		WalkInto(1, 1);
+		int[] keys = (int[])GameSystem.guild.Key.Clone();
+		Type("tap trap_msgs/msg0 trap_msg_obj no=0");	// the big box: keys or a fight
+		Assert.True(RoomSystem.BattleMode ? Tower.Now_Room().RoomObjectType == 0 : GameSystem.guild.Key.SequenceEqual(keys.Select(k => k + 1)));
+	}
+
+	[Fact]
+	public void AWarpSendsThePartyToAnyOpenRoomOfTheFloor()
+	{
+		IntoTower();
+		var seen = new System.Collections.Generic.HashSet<int>();
+		for (int i = 0; i < 400; i++)
+		{
+			GameObject.Find("GameSystem").GetComponent<GameSystem>().random_jump();
+			var kind = Tower.Now_Room().RoomObjectType;
+			Assert.True(kind == 1 || kind == 6);
+			seen.Add(Tower.Now_X);
+			seen.Add(10 + Tower.Now_Y);
+		}
+		Assert.Contains(6, seen);	// the last column
+		Assert.Contains(16, seen);	// the last row
+
+		Tower.Now_X = Tower.Now_Y = 3;
+		WalkInto(1, 0);	// a warp room: any arrow jumps
+		Log.Clear();
+		Type("tap RoomSystem/commandArea/move_cursor/" + (GameObject.Find("RoomSystem/commandArea/move_cursor/east").activeSelf ? "east" : "west"));
+		Assert.Contains("scene: room", Log);
+		Assert.True(Tower.Now_Room().RoomObjectType == 1 || Tower.Now_Room().RoomObjectType == 6);
+	}
 }
