@@ -55,6 +55,14 @@ public abstract class Game : IDisposable
 		Type("tap menu/party ChangeScene scene_name=CharaSelectParty", "tap f0 CharaFrame_Party", "tap f1 CharaFrame_Party",
 			"tap back ChangeScene scene_name=Town", "tap menu/tansaku TansakuBtn", "tap YesNo_Popup/yes YesClick");
 		Idle();
+		ReadEvents();
+	}
+
+	/// <summary>Taps every story event or tip on screen through to its end.</summary>
+	protected void ReadEvents()
+	{
+		for (int n = 0; n < 100 && Engine.Roots().Any(g => g.name == "event_pop_up"); n++)
+			Type("tap event_pop_up");
 	}
 
 	/// <summary>Lets the room's log play out (auto mode ends).</summary>

@@ -275,4 +275,42 @@ public class TowerTests : Game
 		Assert.Contains("scene: room", Log);
 		Assert.True(Tower.Now_Room().RoomObjectType == 1 || Tower.Now_Room().RoomObjectType == 6);
 	}
+
+	[Fact]
+	public void ASuspendedRunComesBackAfterANewStart()
+	{
+		IntoTower();
+		WalkInto(6);
+		Tower.get_member((CHARACTOR_NO)21);
+		GameSystem.guild.Member_Box[1].Member.BattleParam.HP = 42;
+		var where = (Tower.Now_X, Tower.Now_Y);
+		var kinds = Enumerable.Range(0, 49).Select(i => Tower.room[i % 7, i / 7].RoomObjectType).ToArray();
+		ReadEvents();
+		Type("tap chudan chudan_btn", "tap YesNo_Popup/yes YesClick", "frames 40");
+		Assert.Equal("Title", Scene);
+		Assert.Equal(1, Userdata.load_int("chudan_data", 0));
+
+		Player.Boot();
+		Type("frames 110", "tap touchtostart", "tap touchtostart/btn/restart ReStart_Btn", "tap YesNo_Popup/yes YesClick", "frames 40");
+		Assert.Equal("room", Scene);
+		Assert.True(GameSystem.tansaku_flg);
+		Assert.Equal(where, (Tower.Now_X, Tower.Now_Y));
+		Assert.Equal(kinds, Enumerable.Range(0, 49).Select(i => Tower.room[i % 7, i / 7].RoomObjectType).ToArray());
+		Assert.Equal(42, GameSystem.guild.Member_Box[1].Member.BattleParam.HP);
+		Assert.Equal(1, Tower.GetCard_Box.Where(b => b.Member.BaseParam.No.no == 21).Sum(b => b.Member_Num));
+		Assert.Equal(0, Userdata.load_int("chudan_data", 0));
+	}
+
+	[Fact]
+	public void StartingAfreshAsksAndDropsTheSuspendedRun()
+	{
+		IntoTower();
+		Type("tap chudan chudan_btn", "tap YesNo_Popup/yes YesClick", "frames 40", "frames 110", "tap touchtostart", "tap touchtostart/btn/start GameStart_btn");
+		Assert.Equal("Title", Scene);
+		Type("tap YesNo_Popup/yes YesClick");
+		Assert.Equal("Town", Scene);
+		Assert.Equal(0, Userdata.load_int("chudan_data", 0));
+		Type("tap touchtostart/btn/restart ReStart_Btn");
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "YesNo_Popup");
+	}
 }

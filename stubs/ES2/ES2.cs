@@ -1,7 +1,7 @@
 // Working replacement for Easy Save 2 (a store-bought Unity plug-in): only the members that
 // src/Userdata.cs calls. Every key is kept in one JSON file, save.json, in the folder that the
 // environment variable ES2_DIR names (else the working folder). The file is written at each Save
-// and read back by the next start.
+// and read back by the next start, or whenever it has changed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,12 +14,21 @@ public static class ES2
 		get { return Path.Combine(Environment.GetEnvironmentVariable("ES2_DIR") ?? Directory.GetCurrentDirectory(), "save.json"); }
 	}
 
-	/// <summary>Every key, as the file holds them now.</summary>
+	static Dictionary<string, JsonElement> store;
+	static (string, DateTime) storeOf;
+
+	/// <summary>Every key, as the file holds them now (read again whenever the file has changed).</summary>
 	static Dictionary<string, JsonElement> Store()
 	{
-		return File.Exists(FilePath)
-			? JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(FilePath))
-			: new Dictionary<string, JsonElement>();
+		var now = (FilePath, File.Exists(FilePath) ? File.GetLastWriteTimeUtc(FilePath) : DateTime.MinValue);
+		if (store == null || storeOf != now)
+		{
+			store = File.Exists(FilePath)
+				? JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(FilePath))
+				: new Dictionary<string, JsonElement>();
+			storeOf = now;
+		}
+		return store;
 	}
 
 	static void Put(string key, object value)
@@ -28,6 +37,7 @@ public static class ES2
 		data[key] = JsonSerializer.SerializeToElement(value);
 		Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
 		File.WriteAllText(FilePath, JsonSerializer.Serialize(data));
+		storeOf = (FilePath, File.GetLastWriteTimeUtc(FilePath));
 	}
 
 	public static void Save<T>(T value, string key) { Put(key, value); }

@@ -131,11 +131,25 @@ public static class Player
 		return (Component)typeof(GameObject).GetMethod("GetComponent", Type.EmptyTypes).MakeGenericMethod(t).Invoke(g, null);
 	}
 
-	/// <summary>A new start of the player, as a new process has it: no objects, no loaded tables.</summary>
+	static List<(FieldInfo, object)> firstStatics;
+	static object Copy(object v) { return v is Array a ? a.Clone() : v; }
+
+	/// <summary>A new start of the player, as a new process has it: no objects, the game's statics as first loaded.</summary>
 	public static void Boot()
 	{
 		Engine.Reset();
-		StaticData_Resource.Loaded = false;
+		if (firstStatics == null)
+		{
+			firstStatics = new List<(FieldInfo, object)>();
+			foreach (var t in typeof(GameSystem).Assembly.GetTypes())
+			{
+				if (t.ContainsGenericParameters) continue;
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+				foreach (var f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsLiteral && !f.IsInitOnly) firstStatics.Add((f, Copy(f.GetValue(null))));
+			}
+		}
+		foreach (var (f, v) in firstStatics) f.SetValue(null, Copy(v));
 		Engine.sceneBuilder = BuildScene;
 		Engine.activeScene = "Title";
 		BuildScene("Title");
