@@ -127,8 +127,9 @@ public class GameSystem : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Rewards depend on the tower type. Stones and keys go to all four slots, each training_up
-	/// call is repeated per grant, and the run then ends as a normal return with no wipe.
+	/// Rewards depend on the tower type. Stones and keys go to all four slots, and each training_up
+	/// call is repeated per grant. The run has already ended (GotoTown), so the loot is not moved
+	/// in again; everything is saved.
 	/// </summary>
 	public static void Small_Tower_Clear() {
 		int stone_num=0,key_num=0;
@@ -208,7 +209,7 @@ public class GameSystem : MonoBehaviour
 		Userdata.Save_ETC6();
 		Userdata.Save_ETC8();
 		
-		tansaku_end(false);
+		Userdata.Save();
 	}
 
 	/// <summary>

@@ -313,4 +313,84 @@ public class TowerTests : Game
 		Type("tap touchtostart/btn/restart ReStart_Btn");
 		Assert.DoesNotContain(Engine.Roots(), g => g.name == "YesNo_Popup");
 	}
+
+	[Fact]
+	public void ASpecialTowerRunsItsStagesAndItsClearPaysOnce()
+	{
+		ToTown();
+		GameSystem.guild.MaxFloor = 45;
+		GameSystem.guild.PartyMember[0].no = 0;
+		GameSystem.guild.Member_Box[0].Member_Num = 0;
+		Userdata.Save();
+		Player.Boot();
+		StartFromTitle();
+		Assert.True(GameObject.Find("tower_banner1").activeSelf);
+		Assert.False(GameObject.Find("tower_banner2").activeSelf);
+		Type("tap tower_banner1");
+		Assert.Equal("room", Scene);
+		Assert.Equal(1, Tower.tower_type);
+		Assert.False(Tower.Up_Stairs_flg);
+		Tower.get_member((CHARACTOR_NO)21);
+		for (int stage = 0; stage < 5; stage++)
+		{
+			Assert.Equal(stage, Tower.small_now_kaiso);
+			Assert.EndsWith(GameSystem.jtext.numeric_changer((stage + 1).ToString()) + "階層", Shown("floor/text"));
+			Idle();
+			ReadEvents();
+			Tower.Up_Stairs_flg = true;	// as each stage's boss leaves it
+			WalkInto(3);
+			Type("tap RoomSystem/commandArea/btn_nextfloor GotoTown next_floor=true", "tap YesNo_Popup/yes YesClick");
+		}
+		Assert.Equal("Town", Scene);
+		Assert.Equal(1, GameSystem.guild.small_clear[0]);
+		Assert.Equal(new[] { 170, 170, 170, 170 }, GameSystem.guild.KyokaStone);
+		Assert.Equal(new[] { 7, 7, 7, 7 }, GameSystem.guild.Key);
+		Assert.Equal(1, Copies(21));
+		Player.Boot();
+		Assert.Equal(1, Copies(21));
+		Assert.Equal(1, GameSystem.guild.small_clear[0]);
+	}
+
+	[Fact]
+	public void TheRoomsButtonsShowTheLogTurnToTheNextMemberAndZoomTheMap()
+	{
+		IntoTower();
+		Type("tap logbtn logbtn");
+		Assert.True(RoomSystem.logArea.activeSelf);
+		Assert.False(RoomSystem.commandArea.activeSelf);
+		Type("tap RoomSystem/logArea");
+		Assert.True(RoomSystem.commandArea.activeSelf);
+
+		Type("tap RoomSystem/commandArea/next next_chara");
+		Assert.Equal("メイジ", Shown("RoomSystem/commandArea/name/name_text"));
+		Type("tap RoomSystem/commandArea/next");
+		Assert.Equal("剣士", Shown("RoomSystem/commandArea/name/name_text"));
+
+		Assert.Equal(10, Camera.main.orthographicSize);	// the map opens zoomed out
+		Type("tap zoom");
+		Assert.Equal(5, Camera.main.orthographicSize);
+		Assert.Equal(75f, GameObject.Find("MainCamera/MapSystem/scroll").GetComponent<scroll>().Scroll_Speed);
+		Type("tap camera_zoom");
+		Assert.Equal(9, Camera.main.orthographicSize);
+		Assert.False(GameObject.Find("sora").GetComponent<BoxCollider2D>().enabled);
+		Type("tap camera_zoom");
+		Assert.Equal(5, Camera.main.orthographicSize);
+	}
+
+	[Fact]
+	public void AStoryEventShowsOnceAndItsEndIsSaved()
+	{
+		ToTown();
+		Assert.Equal("おや、君は新人の「挑む者」だ", Shown("event_pop_up/text1"));
+		Assert.True(CharaEventSystem.event_flg);
+		ReadEvents();
+		Assert.False(CharaEventSystem.event_flg);
+		Assert.Equal(1, GameSystem.guild.Event_Flgs[0]);
+
+		Type("tap menu/party ChangeScene scene_name=CharaSelectParty");
+		Assert.Equal(1, GameSystem.guild.Event_Flgs[1]);	// the party screen's own event
+		Player.Boot();
+		StartFromTitle();
+		Assert.DoesNotContain(Player.Show(), l => l.Contains("新人"));
+	}
 }

@@ -65,6 +65,8 @@ public static class Player
 			Make("MainCamera/MapSystem/scroll", typeof(scroll));
 			Make("MainCamera/MapSystem", typeof(MapSystem));
 			Make("minimap", typeof(MapSystem2));
+			Make("zoom", typeof(zoom));
+			Make("camera_zoom", typeof(CameraZoom));
 			Make("infoArea", typeof(room_infoarea));
 			Make("floor", typeof(NowFloor));
 			Make("position", typeof(string_data), typeof(NowPosition));
