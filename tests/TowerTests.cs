@@ -194,21 +194,7 @@ public class TowerTests : Game
 		Assert.True(GameObject.Find("RoomSystem/BoxSystem").activeSelf);
 		Assert.False(RoomSystem.MoveMode);
 
-		int tries = 0;
-		while (GameSystem.guild.Key[0] > 0 && Tower.Now_Room().BoxRank != -1 && !RoomSystem.BattleMode && tries++ < 3)
-		{
-			Tower.room[Tower.Now_X, Tower.Now_Y].BoxRank = 6;
-			GameObject.Find("RoomSystem/BoxSystem").GetComponent<BoxSystem>().Rank = 6;	// hard to pick
-			Type("tap RoomSystem/BoxSystem/keyArea/dou KeyClick key_type=0");
-			Idle();
-		}
-		Assert.True(GameSystem.guild.Key[0] < 3);
-		Assert.True(RoomSystem.BattleMode || Logged().Contains("宝箱の鍵開けに失敗し鍵は壊れた") || Tower.Now_Room().BoxRank == -1);
-
-		if (RoomSystem.BattleMode) return;	// a mimic
 		int loot = Loot();
-		Tower.room[Tower.Now_X, Tower.Now_Y].BoxRank = 1;
-		GameObject.Find("RoomSystem/BoxSystem").SetActive(true);
 		Type("tap RoomSystem/BoxSystem/keyArea/kuro KeyClick key_type=3");	// the black key never fails nor wakes a mimic
 		Idle();
 		Assert.Equal(2, GameSystem.guild.Key[3]);
@@ -216,6 +202,19 @@ public class TowerTests : Game
 		Assert.Equal(-1, Tower.Now_Room().BoxRank);
 		Assert.EndsWith("ＧＥＴ！", Shown("CharaFrame_PopUp/msg"));
 		Assert.True(RoomSystem.MoveMode);
+
+		GameObject.Find("RoomSystem/BoxSystem").SetActive(true);	// another box, hard to pick
+		Tower.room[Tower.Now_X, Tower.Now_Y].BoxRank = 6;
+		for (int tries = 0; tries < 3 && GameSystem.guild.Key[0] > 0 && Tower.Now_Room().BoxRank != -1 && !RoomSystem.BattleMode; tries++)
+		{
+			Tower.room[Tower.Now_X, Tower.Now_Y].BoxRank = 6;
+			GameObject.Find("RoomSystem/BoxSystem").GetComponent<BoxSystem>().Rank = 6;
+			Type("tap RoomSystem/BoxSystem/keyArea/dou KeyClick key_type=0");
+			Idle();
+		}
+		if (RoomSystem.BattleMode) return;	// a mimic woke (and no key was spent)
+		Assert.True(GameSystem.guild.Key[0] < 3);
+		Assert.True(Logged().Contains("宝箱の鍵開けに失敗し鍵は壊れた") || Tower.Now_Room().BoxRank == -1);
 	}
 
 	[Fact]

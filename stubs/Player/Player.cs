@@ -73,6 +73,7 @@ public static class Player
 			string[] arrows = { "east", "west", "north", "south" };
 			for (int dir = 0; dir < 4; dir++)
 				Make("RoomSystem/commandArea/move_cursor/" + arrows[dir], typeof(MoveMarkClick)).GetComponent<MoveMarkClick>().dir = dir;
+			Make("RoomSystem/commandArea/btn_skill", typeof(btn_wepon_click)).GetComponent<btn_wepon_click>().btn_type = 1;
 			Make("RoomSystem/logArea", typeof(LogSystem));	// its Start before RoomSystem's, which logs
 			Make("RoomSystem", typeof(RoomSystem));
 		},

@@ -353,9 +353,11 @@ namespace UnityEngine
 			output("Exception: " + e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n')[0].Trim());
 		}
 
-		/// <summary>Delivers a mouse press to the scripts on the object (Unity's OnMouseDown).</summary>
+		/// <summary>Delivers a mouse press to the scripts on the object (Unity's OnMouseDown), after the
+		/// Start of every component that has not started yet, as Unity's frame runs them first.</summary>
 		public static void Tap(GameObject g)
 		{
+			StartNew(all.ToArray());
 			foreach (var c in g.components.ToArray())
 				if (!c.destroyed && g.activeInHierarchy) Call(c, "OnMouseDown");
 		}
@@ -366,14 +368,18 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			var snapshot = all.ToArray();
-			foreach (var c in snapshot)
-				if (Runs(c) && !c.started) { c.started = true; Call(c, "Start"); }
+			StartNew(snapshot);
 			foreach (var c in snapshot)
 				if (Runs(c) && c.started) Call(c, "Update");
 			escape = false;
 			AudioSource.EndFrame();
 			time += 1f / 30f;
 			EndFrame();
+		}
+		static void StartNew(Component[] components)
+		{
+			foreach (var c in components)
+				if (Runs(c) && !c.started) { c.started = true; Call(c, "Start"); }
 		}
 		static bool Runs(Component c)
 		{
