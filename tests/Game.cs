@@ -90,10 +90,10 @@ public abstract class Game : IDisposable
 		}
 	}
 
-	/// <summary>The lines the room's log has shown.</summary>
+	/// <summary>The lines the room's log has shown (its history, as the log viewer keeps it).</summary>
 	protected string[] Logged()
 	{
-		return RoomSystem.logArea.GetComponent<LogSystem>().LogStore.Where(l => !string.IsNullOrEmpty(l)).ToArray();
+		return LogViewer.logstore.Where(l => !string.IsNullOrEmpty(l)).ToArray();
 	}
 
 	protected string Shown(string path)

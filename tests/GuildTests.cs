@@ -70,7 +70,7 @@ public class GuildTests : Game
 		Assert.Equal("メイジ", Mage.BaseParam.Name);
 		Rename("ABCDEFGH");
 		Assert.Equal("ABCDEFGH", Shown("label_name/text"));
-		Assert.Empty(Engine.Roots().Where(g => g.name == "NameChangeSystem"));
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "NameChangeSystem");
 
 		Player.Boot();
 		Assert.Equal("ABCDEFGH", Mage.BaseParam.Name);
@@ -138,7 +138,7 @@ public class GuildTests : Game
 		ToTown();
 		GameSystem.ticket = 0;
 		Type("tap menu/ticket ChangeScene scene_name=ticket_change", "tap f0 CharaFrame_Ticket", "tap kakutei ticket_kakutei");
-		Assert.Empty(Engine.Roots().Where(g => g.name == "YesNo_Popup"));
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "YesNo_Popup");
 		Assert.Equal(1, GameSystem.guild.Member_Box[0].Member_Num);
 	}
 

@@ -107,7 +107,7 @@ public class TowerTests : Game
 	{
 		IntoTower();
 		WalkInto(3);
-		Assert.Equal(new[] { "上階層への繋がる部屋に辿り着いた", "しかし封印されている" }, Logged());
+		Assert.Equal(new[] { "上階層への繋がる部屋に辿り着いた", "しかし封印されている" }, Logged().TakeLast(2));
 		Assert.False(GameObject.Find("RoomSystem/commandArea/btn_nextfloor").activeSelf);
 
 		Tower.Up_Stairs_flg = true;	// as the boss's fall leaves it
@@ -140,7 +140,7 @@ public class TowerTests : Game
 	{
 		IntoTower();
 		WalkInto(4);
-		Assert.Equal("不思議な力を感じる場所に辿り着いた", Logged()[0]);
+		Assert.Contains("不思議な力を感じる場所に辿り着いた", Logged());
 		var sword = GameSystem.guild.Member_Box[0].Member;
 		sword.BattleParam.HP = 10;
 		GameSystem.guild.MemberPut(CHARACTOR_NO.KAYURI);	// a spare copy

@@ -101,7 +101,7 @@ public class TownTests : Game
 		Type("tap StatusPrint/StatusCustom/Chara");
 		Assert.NotNull(GameObject.Find("yorisiro_info_pop_up").GetComponent<SpriteRenderer>());
 		Type("tap StatusPrint/close MyDestroy");
-		Assert.Empty(Engine.Roots().Where(g => g.name == "StatusPrint"));
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "StatusPrint");
 	}
 
 	[Fact]
@@ -114,6 +114,6 @@ public class TownTests : Game
 		StaticData_Common.Create_Popup_YesNo("?", "", () => runs++);
 		Type("tap YesNo_Popup/yes YesClick");
 		Assert.Equal(1, runs);
-		Assert.Empty(Engine.Roots().Where(g => g.name == "YesNo_Popup"));
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "YesNo_Popup");
 	}
 }

@@ -79,7 +79,7 @@ public class TrainingTests : Game
 		Assert.Equal(TableData.AbilityTable[rolled].name, Shown("AbilityChange_Popup/ability_select/after_ability/text"));
 
 		Type("tap AbilityChange_Popup/ability_select/exe AbilityChange_Exe");
-		Assert.Empty(Engine.Roots().Where(g => g.name == "AbilityChange_Popup"));
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "AbilityChange_Popup");
 		Player.Boot();
 		Assert.Equal(rolled, Rogue.Ability);
 		Assert.Equal(new[] { 3, 0, 3, 2 }, GameSystem.guild.Key);
@@ -93,11 +93,11 @@ public class TrainingTests : Game
 		Type("tap f3 CharaFrame_Training", "tap PopUpTraining/abilitychange btn_abilitychange",
 			"tap AbilityChange_Popup/key_select/dou KeyClick_Training key_type=0", "tap AbilityChange_Popup/ability_select/close AbilityChange_destroy");
 		Assert.Equal(old, Rogue.Ability);
-		Assert.Empty(Engine.Roots().Where(g => g.name == "AbilityChange_Popup"));
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "AbilityChange_Popup");
 
 		GameSystem.guild.Key = new int[4];
 		Type("tap f3 CharaFrame_Training", "tap PopUpTraining/abilitychange btn_abilitychange");
-		Assert.Empty(Engine.Roots().Where(g => g.name == "AbilityChange_Popup"));
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "AbilityChange_Popup");
 	}
 
 	[Fact]
@@ -107,11 +107,11 @@ public class TrainingTests : Game
 		GameSystem.guild.Member_Box[3].Member.BaseParam.AT = 500;
 		GameSystem.guild.Member_Box[3].Member.BaseParam.Kyoka_Num = 99;
 		Type("tap f3 CharaFrame_Training", "tap PopUpTraining/kyoka_reset btn_kyoka_reset");
-		Assert.Empty(Engine.Roots().Where(g => g.name == "PopUp_KyokaReset"));	// under 100 raises
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "PopUp_KyokaReset");	// under 100 raises
 
 		GameSystem.guild.Member_Box[3].Member.BaseParam.Kyoka_Num = 200;
 		Type("tap PopUpTraining/kyoka_reset btn_kyoka_reset");
-		Assert.Empty(Engine.Roots().Where(g => g.name == "PopUp_KyokaReset"));	// 20 stones of each
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "PopUp_KyokaReset");	// 20 stones of each
 
 		GameSystem.guild.KyokaStone = new[] { 60, 50, 70, 80 };
 		Type("tap PopUpTraining/kyoka_reset btn_kyoka_reset");

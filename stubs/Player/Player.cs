@@ -72,9 +72,12 @@ public static class Player
 			Make("position", typeof(string_data), typeof(NowPosition));
 			string[] arrows = { "east", "west", "north", "south" };
 			for (int dir = 0; dir < 4; dir++)
-				Make("RoomSystem/commandArea/move_cursor/" + arrows[dir], typeof(MoveMarkClick)).GetComponent<MoveMarkClick>().dir = dir;
+				foreach (var set in new[] { "RoomSystem/commandArea/move_cursor/", "RoomSystem/BattleSystem/escape/" })	// in battle the arrows flee
+					Make(set + arrows[dir], typeof(MoveMarkClick)).GetComponent<MoveMarkClick>().dir = dir;
 			Make("RoomSystem/commandArea/btn_skill", typeof(btn_wepon_click)).GetComponent<btn_wepon_click>().btn_type = 1;
-			Make("RoomSystem/logArea", typeof(LogSystem));	// its Start before RoomSystem's, which logs
+			Make("logviewer", typeof(LogViewerBtn));	// its Start makes the history, then hides the viewer
+			var viewer = Make("logviewer/LogViewer", typeof(LogViewer)).GetComponent<LogViewer>();
+			Make("RoomSystem/logArea", typeof(LogSystem)).GetComponent<LogSystem>().logviewer = viewer;	// its Start before RoomSystem's, which logs
 			Make("RoomSystem", typeof(RoomSystem));
 		},
 		["TowerHeal"] = () => Make("HealSystem", typeof(HealSystem)),
@@ -85,6 +88,12 @@ public static class Player
 		["ticket_change"] = () => Make("TicketSystem", typeof(TicketSystem)),
 		["yorishiro_change"] = () => Make("YorishiroChangeSystem", typeof(YorishiroChangeSystem)).transform.Find("stone").GetComponent<StoneInfo>(),
 		["Reward"] = () => Make("RewardSystem", typeof(RewardSystem)),
+	};
+
+	/// <summary>The scripts a prefab carries whose Start its job needs and that no code asks for.</summary>
+	public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>
+	{
+		["act_list"] = new[] { typeof(act_list) },
 	};
 
 	/// <summary>The four party plates; on the party screen a tap on one turns the list to its member.</summary>
@@ -154,6 +163,7 @@ public static class Player
 		}
 		foreach (var (f, v) in firstStatics) f.SetValue(null, Copy(v));
 		Engine.sceneBuilder = BuildScene;
+		Engine.prefabBuilder = prefab => { if (Prefabs.TryGetValue(prefab.name, out var types)) foreach (var t in types) prefab.GetComponent(t); };
 		Engine.activeScene = "Title";
 		BuildScene("Title");
 		Settle();

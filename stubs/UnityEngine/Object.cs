@@ -298,6 +298,8 @@ namespace UnityEngine
 		public static bool quit;
 		/// <summary>Builds the objects of a scene after it becomes the active one.</summary>
 		public static Action<string> sceneBuilder;
+		/// <summary>Gives a prefab, as it is first loaded, the scripts it carries that no code asks for.</summary>
+		public static Action<GameObject> prefabBuilder;
 		public static Action<string> output = Console.WriteLine;
 
 		public static bool LoadPending { get { return pendingScene != null; } }

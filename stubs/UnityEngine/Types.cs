@@ -101,7 +101,8 @@ namespace UnityEngine
 	public class Resources
 	{
 		static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
-		/// <summary>A prefab: a blank GameObject named after the path's last part, outside the scene.</summary>
+		/// <summary>A prefab: a blank GameObject named after the path's last part, outside the scene
+		/// (with the scripts the host's prefab table gives it).</summary>
 		public static Object Load(string path) { return Load<GameObject>(path); }
 		public static T Load<T>(string path) where T : Object
 		{
@@ -111,6 +112,7 @@ namespace UnityEngine
 				string name = path.Substring(path.LastIndexOf('/') + 1);
 				o = typeof(T) == typeof(GameObject) || typeof(T) == typeof(Object) ? new GameObject(name, true) : (Object)Activator.CreateInstance(typeof(T));
 				o.name = name;
+				if (o is GameObject prefab) Engine.prefabBuilder?.Invoke(prefab);
 				loaded[key] = o;
 			}
 			return o as T;

@@ -1,0 +1,167 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Job 14: battles, through the room's buttons; then the damage, hit, critical and state rules.</summary>
+public class BattleTests : Game
+{
+	static Tower_Param Tower { get { return GameSystem.Tower; } }
+	IEnumerable<EnemyParam> Enemies { get { return Tower.room[4, 3].Enemy.Where(e => e != null); } }
+
+	/// <summary>Into the tower, then east into a room of enemies (the arrows are laid out with that room open).</summary>
+	void IntoFight(bool boss = false)
+	{
+		IntoTower();
+		Tower.room[4, 3].RoomObjectType = 6;
+		Type("tap modoru ChangeScene scene_name=room");
+		Idle();
+		if (boss)
+		{
+			int b = Enumerable.Range(0, 49).First(i => Tower.room[i % 7, i / 7].RoomObjectType == 7);
+			Tower.room[4, 3] = Tower.room[b % 7, b / 7];
+		}
+		else
+		{
+			Tower.room[4, 3].RoomObjectType = 0;
+			Tower.EnemySet(4, 3);
+			Tower.room[4, 3].BoxRank = -1;	// no box behind the enemies
+		}
+	}
+
+	void Enter()
+	{
+		Type("tap RoomSystem/commandArea/move_cursor/east");
+		Turn();
+	}
+
+	void Turn()
+	{
+		Idle();
+		ReadEvents();
+	}
+
+	List<string> logged { get { return Logged().ToList(); } }
+
+	[Fact]
+	public void EachMembersWeaponWinsTheFightAndTheEnemiesDropStones()
+	{
+		IntoFight();
+		foreach (var e in Enemies) e.BattleParam.HP = 1;
+		Enter();
+		Assert.True(RoomSystem.BattleMode);
+		Assert.EndsWith("が現れた", logged.Last());
+		int stones = GameSystem.guild.KyokaStone.Sum();
+		for (int turn = 0; turn < 30 && RoomSystem.BattleMode; turn++)
+		{
+			Type("tap RoomSystem/commandArea/btn_wepon", "tap RoomSystem/commandArea/btn_wepon");
+			Turn();
+		}
+		Assert.False(RoomSystem.BattleMode);
+		Assert.Contains(logged, l => l == "剣士のソード" || l == "メイジのメイス");
+		Assert.Contains(logged, l => l.EndsWith("を倒した"));
+		Assert.True(GameSystem.guild.KyokaStone.Sum() > stones);
+		Assert.True(GameSystem.guild.Records.Enemy >= 1);
+		Assert.Equal((int)RoomImage.ROOM_OBJ.BATTLE_END, Tower.room[4, 3].RoomObjectType);
+		Assert.True(RoomSystem.MoveMode);
+	}
+
+	[Fact]
+	public void ABossesFallOpensTheStairs()
+	{
+		IntoFight(true);
+		foreach (var e in Enemies) e.BattleParam.HP = 1;
+		Enter();
+		Assert.False(Tower.Up_Stairs_flg);
+		for (int turn = 0; turn < 30 && RoomSystem.BattleMode; turn++)
+		{
+			Type("tap RoomSystem/commandArea/allattack btn_AllAttack");
+			Turn();
+		}
+		Assert.True(Tower.Up_Stairs_flg);
+		Assert.Contains(GameSystem.jtext.get_common_msg(16), logged);
+	}
+
+	[Fact]
+	public void ASkillSpendsACharge()
+	{
+		IntoFight();
+		foreach (var e in Enemies) e.BattleParam.HP = 9999;
+		Enter();
+		var mage = GameSystem.guild.Member_Box[1].Member;
+		int charges = mage.BattleParam.skill_num;
+		for (int i = 0; i < 2; i++) GameSystem.guild.Member_Box[i].Member.BattleParam.HP = 9000;
+		for (int turn = 0; turn < 5 && mage.BattleParam.skill_num == charges; turn++)	// an ailment may cost a turn
+		{
+			Type("tap RoomSystem/commandArea/next next_chara", "tap RoomSystem/commandArea/btn_skill", "tap RoomSystem/commandArea/btn_wepon");
+			Turn();
+		}
+		Assert.Contains("メイジのファイア", logged);
+		Assert.Equal(charges - 1, mage.BattleParam.skill_num);
+		Assert.Equal(GameSystem.jtext.numeric_changer((charges - 1).ToString()), RoomSystem.CharaFrame[1].transform.Find("skillnum/text").GetComponent<string_data>().data);
+	}
+
+	[Fact]
+	public void AnalyzeShowsTheEnemysSheetAndTheOrderListItsTurn()
+	{
+		IntoFight();
+		Enter();
+		GameSystem.guild.Member_Box[0].Member.BattleParam.skill = 70;	// the analyze book
+		RoomSystem.CharaChange((PARTY_NO)0);
+		Type("tap RoomSystem/commandArea/btn_skill", "tap YesNo_Popup/yes YesClick");
+		Assert.Equal(RoomSystem.EnemyFrame.First(f => f != null).GetComponent<Unit>().unit_name, Shown("MobParam/label_name/text"));
+
+		Type("tap RoomSystem/commandArea/actlist actlist_btn");
+		var order = Engine.Roots().Single(g => g.name == "act_list").transform.GetComponentsInChildren<string_data>().Select(d => d.data).ToList();
+		Assert.Equal(2 + Enemies.Count(), order.Count);
+		Assert.Equal(order.Count, order.Distinct().Count());	// each unit its own place
+		Type("tap act_list");
+		Assert.DoesNotContain(Engine.Roots(), g => g.name == "act_list");
+	}
+
+	[Fact]
+	public void AnEscapeLeavesTheRoomOrCostsTheTurn()
+	{
+		IntoFight();
+		foreach (var e in Enemies) e.BattleParam.HP = 9999;
+		Enter();
+		for (int i = 0; i < 2; i++) GameSystem.guild.Member_Box[i].Member.BattleParam.HP = 9000;
+		for (int turn = 0; turn < 20 && RoomSystem.BattleMode; turn++)
+		{
+			Type("tap RoomSystem/BattleSystem/escape/west");
+			Turn();
+		}
+		Assert.False(RoomSystem.BattleMode);
+		Assert.Equal((3, 3), (Tower.Now_X, Tower.Now_Y));
+		Assert.Equal(1, GameSystem.guild.Records.Escape_Num);
+		Assert.Equal(0, Tower.room[4, 3].RoomObjectType);	// the enemies stay
+	}
+
+	[Fact]
+	public void AWipeWithNoOneLeftInTheGuildBringsBackTheStartersWithNothing()
+	{
+		ToTown();
+		for (int m = 0; m < 4; m++) { GameSystem.guild.PartyMember[m].no = m; GameSystem.guild.Member_Box[m].Member_Num = 0; }
+		Type("tap menu/tansaku TansakuBtn", "tap YesNo_Popup/yes YesClick");
+		Idle();
+		Tower.room[4, 3].RoomObjectType = 6;
+		Type("tap modoru ChangeScene scene_name=room");
+		Idle();
+		Tower.room[4, 3].RoomObjectType = 0;
+		Tower.EnemySet(4, 3);
+		foreach (var e in Enemies) e.BattleParam.HP = 99999;
+		Enter();
+		for (int m = 0; m < 4; m++) GameSystem.guild.Member_Box[m].Member.BattleParam.HP = 1;
+		for (int turn = 0; turn < 40 && Scene == "room"; turn++)
+		{
+			Type("tap RoomSystem/commandArea/allattack btn_AllAttack");
+			Turn();
+		}
+		Assert.Equal("Town", Scene);
+		Assert.False(GameSystem.tansaku_flg);
+		Player.Boot();
+		Assert.Equal(new[] { 1, 1, 1, 0 }, Enumerable.Range(0, 4).Select(i => GameSystem.guild.Member_Box[i].Member_Num));
+		Assert.Equal(new[] { 0, 0, 0, 0 }, GameSystem.guild.KyokaStone);
+		Assert.Equal(new[] { 0, 0, 0, 0 }, GameSystem.guild.Key);
+	}
+}
