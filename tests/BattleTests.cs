@@ -164,4 +164,72 @@ public class BattleTests : Game
 		Assert.Equal(new[] { 0, 0, 0, 0 }, GameSystem.guild.KyokaStone);
 		Assert.Equal(new[] { 0, 0, 0, 0 }, GameSystem.guild.Key);
 	}
+
+	[Fact]
+	public void DamageHitAndCriticalStayWithinTheirBoundsAndRolls()
+	{
+		IntoTower();
+		for (int i = 0; i < 50; i++)
+		{
+			Assert.InRange(StaticData_Common.damage_calc1(100, 100, 1, 1), 72, 88);	// 20 + 60, within 10%
+			Assert.InRange(StaticData_Common.damage_calc1(100, 10, 1, 1), 135, 165);	// capped at 1.5 x AT
+			Assert.InRange(StaticData_Common.damage_calc1(100, 100, 2, 1), 144, 176);	// the attacker's side doubles
+			Assert.Equal(1, StaticData_Common.damage_calc1(1, 100, 1, 100));	// never below 1
+			Assert.Equal(30, StaticData_Common.damage_calc2(100, 0, 999, 1, 1, 10, 10, 0, 0, 9));	// never below 30% of the base
+			Assert.InRange(StaticData_Common.doge_calc(50, 100), 12, 15);
+			Assert.InRange(StaticData_Common.doge_calc(1, 999), 45, 55);	// 50 before the roll
+			Assert.Equal(1, StaticData_Common.doge_calc(999, 0));	// never 0
+			Assert.InRange(StaticData_Common.cri_calc(100), 2, 3);
+			Assert.InRange(StaticData_Common.cri_calc(5000), 13, 16);	// 15 before the roll
+			Assert.Equal(1, StaticData_Common.cri_calc(0));
+		}
+	}
+
+	[Fact]
+	public void AilmentsAreHeldOnceHurtAndHealAsTheirMessagesSay()
+	{
+		IntoFight();
+		Enter();
+		var sword = RoomSystem.CharaFrame[0].GetComponent<Charactor>();
+		sword.on_StateErr(StaticData_Common.STATE_ERR_0_SHIBIRE);
+		Assert.Equal("剣士は毒に犯された", Logged().Last());
+		sword.on_StateErr(StaticData_Common.STATE_ERR_0_SHIBIRE);
+		Assert.Equal("しかし剣士には効果がなかった", Logged().Last());
+		Assert.Single(sword.get_BattleParam().state_err, e => e == StaticData_Common.STATE_ERR_0_SHIBIRE);
+		Assert.True(sword.OnStateErr_Checker(StaticData_Common.STATE_ERR_0_SHIBIRE));
+
+		sword.poizon_exe();
+		Assert.Equal(300 - 45, sword.get_BattleParam().HP);	// 15% of the base HP
+		sword.state_err_clear(StaticData_Common.STATE_ERR_0_SHIBIRE);
+		Assert.False(sword.OnStateErr_Checker(StaticData_Common.STATE_ERR_0_SHIBIRE));
+		var said = new[] { StaticData_Common.STATE_ERR_1_POIZON, StaticData_Common.STATE_ERR_2_CHARM, StaticData_Common.STATE_ERR_3_CONFUSION, StaticData_Common.STATE_ERR_4_SLEEP }
+			.Select(e => { sword.on_StateErr(e); return Logged().Last(); });
+		Assert.Equal(new[] { "剣士は眠ってしまった", "剣士は魅了された", "剣士は呪いにかかった", "剣士は麻痺した" }, said);
+
+		sword.Heal(9999);
+		Assert.Equal(300, sword.get_BattleParam().HP);	// up to the base HP
+		sword.Damage(300, StaticData_Common.ELEMENT_001_SLASH);
+		Assert.Equal(0, sword.get_BattleParam().HP);
+		Assert.Equal(-1, GameSystem.guild.PartyMember[0].no);	// the fallen leave the party
+	}
+
+	[Fact]
+	public void AStrongerChangeReplacesAWeakerOneAndTurnsOnlyGrow()
+	{
+		IntoFight();
+		Enter();
+		var sword = RoomSystem.CharaFrame[0].GetComponent<Charactor>();
+		var at = sword.get_BattleParam().ud_param;
+		int slot = StaticData_Common.UD_PARAM_1_SLASH;
+		sword.StateUpDown_ON(slot, 10, 3);
+		sword.StateUpDown_ON(slot, 5, 5);	// weaker: refused
+		Assert.Equal((10, 3), (at[slot].param, at[slot].turn));
+		sword.StateUpDown_ON(slot, 20, 2);
+		Assert.Equal((20, 3), (at[slot].param, at[slot].turn));
+		sword.StateUpDown_ON(slot, -10, 1);	// a debuff goes under any buff
+		sword.StateUpDown_ON(slot, -5, 1);	// a milder one is refused
+		Assert.Equal(-10, at[slot].param);
+		for (int t = 0; t < 3; t++) sword.StateUpDown_TurnNext();
+		Assert.Equal((0, 0), (at[slot].param, at[slot].turn));
+	}
 }
