@@ -5,8 +5,8 @@ public class config_kakutei : MonoBehaviour {
 	void OnMouseDown () {
 		// Applies the saved volumes, reads the log wait from its slider, then writes the settings
 		// to storage; the sound plays before saving so it uses the new volume.
-		GameObject.Find ("GameSystem/Volume/BGM_Volume").GetComponent<volume> ().set_volume (Userdata.BGM_Volume);
-		GameObject.Find ("GameSystem/Volume/SE_Volume").GetComponent<volume> ().set_volume (Userdata.SE_Volume);
+		GameObject.Find ("GameSystem/ConfigPopUp/Volume/BGM_Volume").GetComponent<volume> ().set_volume (Userdata.BGM_Volume);
+		GameObject.Find ("GameSystem/ConfigPopUp/Volume/SE_Volume").GetComponent<volume> ().set_volume (Userdata.SE_Volume);
 
 		Userdata.LogWait = GameObject.Find ("LogWait").GetComponent<ParamChange> ().param;
 

@@ -80,6 +80,7 @@ public static class Player
 			Make("RoomSystem/logArea", typeof(LogSystem)).GetComponent<LogSystem>().logviewer = viewer;	// its Start before RoomSystem's, which logs
 			Make("RoomSystem", typeof(RoomSystem));
 		},
+		["help"] = () => Make("help_system", typeof(help_system)),
 		["TowerHeal"] = () => Make("HealSystem", typeof(HealSystem)),
 		["Items"] = () => Make("ItemsSystem", typeof(ItemsSystem)),
 		["StatusCustom"] = () => Make("StatusCustom", typeof(StatusCustom)).transform.Find("stone").GetComponent<StoneInfo>(),
@@ -112,7 +113,10 @@ public static class Player
 		var gs = new GameObject("GameSystem");
 		Make("GameSystem/bgm_manager", typeof(AudioSource), typeof(bgm_manager));
 		Make("GameSystem/se_manager", typeof(SE_manager));
-		Make("GameSystem/ConfigPopUp").SetActive(false);
+		var config = Make("GameSystem/ConfigPopUp");
+		config.SetActive(false);	// closed as the scene holds it, so it saves only when closed after an opening
+		config.AddComponent<ConfigPopUp>();
+		Set(Make("GameSystem/ConfigPopUp/LogWait", typeof(ParamChange)).GetComponent<ParamChange>(), "param_name", "Speed");
 		foreach (var name in new[] { "BGM", "SE" })
 		{
 			var v = Make("GameSystem/ConfigPopUp/Volume/" + name + "_Volume", typeof(volume)).GetComponent<volume>();
