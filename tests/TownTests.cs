@@ -100,8 +100,14 @@ public class TownTests : Game
 		Assert.Equal("ヒーリング", Shown("MainCamera/pop_up/text1"));
 		Type("tap StatusPrint/StatusCustom/Chara");
 		Assert.NotNull(GameObject.Find("yorisiro_info_pop_up").GetComponent<SpriteRenderer>());
+		Assert.True(GameObject.Find("yorisiro_info_pop_up/info").activeSelf);
+		Type("tap yorisiro_info_pop_up");	// the bare picture
+		Assert.False(GameObject.Find("yorisiro_info_pop_up/info").activeSelf);
 		Type("tap StatusPrint/close MyDestroy");
 		Assert.DoesNotContain(Engine.Roots(), g => g.name == "StatusPrint");
+
+		Type("tap menu/party ChangeScene scene_name=CharaSelectParty", "tap f3/status btn_status_click2");
+		Assert.Equal("ローグ", Shown("StatusPrint/label_name/text"));
 	}
 
 	[Fact]

@@ -95,6 +95,7 @@ public static class Player
 	public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>
 	{
 		["act_list"] = new[] { typeof(act_list) },
+		["yorisiro_info_pop_up"] = new[] { typeof(yorisiro_info_exe) },
 	};
 
 	/// <summary>The four party plates; on the party screen a tap on one turns the list to its member.</summary>
