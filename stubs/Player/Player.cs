@@ -1,6 +1,6 @@
 // The host's part, what the Unity player does for this game (not Unity): builds the Title scene,
-// keeps the scene table (the objects each scene needs that the repository's missing scenes and
-// prefabs would hold, with their inspector values), runs frames and takes typed commands:
+// keeps the scene table and the prefab table (what the repository's missing scenes and prefabs
+// would hold that the jobs need, with its inspector values), runs frames and takes typed commands:
 //   tap <object path> <Component> [field=value ...]   type <object path> <text>   show   frames <n>   back   quit
 using System;
 using System.Collections.Generic;
@@ -62,7 +62,6 @@ public static class Player
 		},
 		["room"] = () =>
 		{
-			Make("MainCamera/MapSystem/scroll", typeof(scroll));
 			Make("MainCamera/MapSystem", typeof(MapSystem));
 			Make("minimap", typeof(MapSystem2));
 			Make("zoom", typeof(zoom));
