@@ -21,10 +21,12 @@ public abstract class Game : IDisposable
 		Player.Boot();
 	}
 
+	/// <summary>Ends the test; no script may have thrown along the way.</summary>
 	public void Dispose()
 	{
 		Engine.output = Console.WriteLine;
 		Directory.Delete(folder, true);
+		Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 	}
 
 	/// <summary>Types each line into the Player.</summary>
