@@ -7,9 +7,10 @@ using UnityEngine;
 public class CharaEventSystem : MonoBehaviour
 {
     /// <summary>
-    /// Static so the table exe is skipped for chip dialogues.
+    /// Kept by each box, so the table exe is skipped for chip dialogues even while a story box is
+    /// open beside one.
     /// </summary>
-    public static bool chips_flg = false;
+    public bool chips_flg = false;
 
     public int event_no;
     private int LINE_NUM = 4;

@@ -255,6 +255,7 @@ public class TowerTests : Game
 	public void AWarpSendsThePartyToAnyOpenRoomOfTheFloor()
 	{
 		IntoTower();
+		Tower.room[6, 6].RoomObjectType = 6;	// an open room in the last row and column
 		var seen = new System.Collections.Generic.HashSet<int>();
 		for (int i = 0; i < 400; i++)
 		{
@@ -385,6 +386,11 @@ public class TowerTests : Game
 		ReadEvents();
 		Assert.False(CharaEventSystem.event_flg);
 		Assert.Equal(1, GameSystem.guild.Event_Flgs[0]);
+
+		var box = (GameObject)Resources.Load("Infinity/prefab/event_pop_up");	// a tip, then a story event beside it
+		((GameObject)Object.Instantiate(box, new Vector3(0, 0, -5.5f), new Quaternion())).GetComponent<CharaEventSystem>().set(30, true);
+		((GameObject)Object.Instantiate(box, new Vector3(0, 0, -5.5f), new Quaternion())).GetComponent<CharaEventSystem>().set(5, false);
+		ReadEvents();	// the tip closes as a tip
 
 		Type("tap menu/party ChangeScene scene_name=CharaSelectParty");
 		Assert.Equal(1, GameSystem.guild.Event_Flgs[1]);	// the party screen's own event
