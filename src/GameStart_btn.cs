@@ -32,6 +32,7 @@ public class GameStart_btn : MonoBehaviour
 
         // 中断データ解除
         Userdata.save_int( "chudan_data", 0 );
+        GameSystem.tansaku_flg = false;
     }
 
     private void Start()

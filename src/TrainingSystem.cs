@@ -17,11 +17,11 @@ public class TrainingSystem : MonoBehaviour {
 
 	public void set(MEMBERBOX_NO n) {
 		no = n;
+		transform.FindChild ("training_cancel").gameObject.SetActive (false);
 		// If training is off, ability change and upgrade reset are offered. Otherwise the current
 		// training count is shown.
 		if (GameSystem.guild.Member_Box [n.no].training.onoff == 0) {
 			transform.FindChild ("training_end").gameObject.SetActive (false);
-			transform.FindChild ("training_cancel").gameObject.SetActive (false);
 			transform.FindChild ("text_kyoka_num").gameObject.SetActive (false);
 			transform.FindChild ("abilitychange").gameObject.SetActive (true);
 			transform.FindChild ("abilitychange/text_abiritycost").GetComponent<string_data> ().data = GameSystem.jtext.get_common_msg (44);

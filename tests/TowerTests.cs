@@ -309,6 +309,7 @@ public class TowerTests : Game
 		Assert.Equal("Title", Scene);
 		Type("tap YesNo_Popup/yes YesClick");
 		Assert.Equal("Town", Scene);
+		Assert.True(GameObject.Find("menu").activeSelf);	// no run is on any more
 		Assert.Equal(0, Userdata.load_int("chudan_data", 0));
 		Type("tap touchtostart/btn/restart ReStart_Btn");
 		Assert.DoesNotContain(Engine.Roots(), g => g.name == "YesNo_Popup");

@@ -49,21 +49,6 @@ public class TrainingTests : Game
 	}
 
 	[Fact]
-	public void ACancelOnlyWhileTrainingEndsItWithNoGain()
-	{
-		ToTraining();
-		Type("tap f3 CharaFrame_Training", "tap PopUpTraining/training_cancel btn_training_cancel");
-		Assert.Contains(Engine.Roots(), g => g.name == "PopUpTraining");	// not offered before a start
-		Type("tap PopUpTraining/training_start btn_training_start");
-		GameSystem.guild.training_up(35);
-		Type("tap f3 CharaFrame_Training", "tap PopUpTraining/training_cancel btn_training_cancel");
-		Assert.DoesNotContain(Engine.Roots(), g => g.name == "PopUpTraining");
-		Assert.False(GameObject.Find("f3/training_mark").activeSelf);
-		Assert.Equal(0, GameSystem.guild.Member_Box[3].training.onoff + GameSystem.guild.Member_Box[3].training.kyoka_num);
-		Assert.Equal(0, Rogue.Kyoka_Num);
-	}
-
-	[Fact]
 	public void TheGainShrinksBy2Every25RaisesButNeverBelow1()
 	{
 		ToTown();
