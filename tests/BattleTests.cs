@@ -67,6 +67,28 @@ public class BattleTests : Game
 	}
 
 	[Fact]
+	public void TheSecondEnemyTappedTakesTheSecondMembersHit()
+	{
+		IntoFight();
+		while (Enemies.Count() < 2) Tower.EnemySet(4, 3);
+		Tower.room[4, 3].BoxRank = -1;
+		foreach (var e in Enemies) e.BattleParam.HP = 9999;
+		for (int i = 0; i < 2; i++) GameSystem.guild.Member_Box[i].Member.BattleParam.HP = 9000;
+		Enter();
+		var second = Engine.Roots().Where(g => g.name == "enemy").ElementAt(1).GetComponent<Enemy>();
+		Type("tap enemy#2", "tap CharaFrame#2");
+		Assert.Equal(second.PartyNo.no, Tower.Selected_MobNo.no);
+		Assert.Equal(1, Tower.Selected_PartyNo.no);
+		for (int turn = 0; turn < 5 && second.e_param.BattleParam.HP == 9999; turn++)	// a hit may miss
+		{
+			Type("tap RoomSystem/commandArea/btn_wepon");
+			Turn();
+		}
+		Assert.True(second.e_param.BattleParam.HP < 9999);
+		Assert.All(Enemies.Where(e => e != second.e_param), e => Assert.Equal(9999, e.BattleParam.HP));
+	}
+
+	[Fact]
 	public void ABossesFallOpensTheStairs()
 	{
 		IntoFight(true);

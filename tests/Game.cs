@@ -55,7 +55,7 @@ public abstract class Game : IDisposable
 	{
 		ToTown();
 		Type("tap menu/party ChangeScene scene_name=CharaSelectParty", "tap f0 CharaFrame_Party", "tap f1 CharaFrame_Party",
-			"tap back ChangeScene scene_name=Town", "tap menu/tansaku TansakuBtn", "tap YesNo_Popup/yes YesClick");
+			"tap party_to_town ChangeScene scene_name=Town", "tap menu/tansaku TansakuBtn", "tap YesNo_Popup/yes YesClick");
 		Idle();
 		ReadEvents();
 	}

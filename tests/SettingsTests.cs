@@ -25,11 +25,16 @@ public class SettingsTests : Game
 		Assert.False(GameObject.Find("logviewer/LogViewer").activeSelf);
 
 		Assert.Equal(3, Userdata.LogWait);
-		Type("tap speed/up LogWaitUpDown up=true max=5 min=1", "tap speed/up", "tap speed/up");
+		Type("tap config config_create");
+		Assert.Equal("LogWait:003", Shown("GameSystem/ConfigPopUp/LogWait/text"));
+		for (int i = 0; i < 3; i++) Type("tap GameSystem/ConfigPopUp/LogWait/LogWait_up");
 		Assert.Equal(5, Userdata.LogWait);
-		Assert.Equal("LogWait:005", GameObject.Find("speed/text").GetComponent<TextMesh>().text);
-		for (int i = 0; i < 6; i++) Type("tap speed/down LogWaitUpDown up=false max=5 min=1");
+		Assert.Equal("LogWait:005", Shown("GameSystem/ConfigPopUp/LogWait/text"));
+		for (int i = 0; i < 6; i++) Type("tap GameSystem/ConfigPopUp/LogWait/LogWait_down");
 		Assert.Equal(1, Userdata.LogWait);
+		Type("tap GameSystem/ConfigPopUp/close MyDisable");
+		Player.Boot();
+		Assert.Equal(1, Userdata.LogWait);	// saved as the popup closed
 	}
 
 	[Fact]

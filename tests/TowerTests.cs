@@ -14,7 +14,7 @@ public class TowerTests : Game
 		Type("tap menu/tansaku TansakuBtn");
 		Assert.DoesNotContain(Engine.Roots(), g => g.name == "YesNo_Popup");
 
-		Type("tap menu/party ChangeScene scene_name=CharaSelectParty", "tap f0 CharaFrame_Party", "tap back ChangeScene scene_name=Town",
+		Type("tap menu/party ChangeScene scene_name=CharaSelectParty", "tap f0 CharaFrame_Party", "tap party_to_town ChangeScene scene_name=Town",
 			"tap menu/tansaku TansakuBtn", "tap YesNo_Popup/yes YesClick");
 		Assert.Equal("room", Scene);
 		Assert.True(GameSystem.tansaku_flg);
@@ -193,9 +193,10 @@ public class TowerTests : Game
 		Assert.Equal("宝箱を発見した", Logged().Last());
 		Assert.True(GameObject.Find("RoomSystem/BoxSystem").activeSelf);
 		Assert.False(RoomSystem.MoveMode);
+		Assert.Equal("３", Shown("RoomSystem/BoxSystem/keyArea/kuro/num"));
 
 		int loot = Loot();
-		Type("tap RoomSystem/BoxSystem/keyArea/kuro KeyClick key_type=3");	// the black key never fails nor wakes a mimic
+		Type("tap RoomSystem/BoxSystem/keyArea/kuro");	// the black key never fails nor wakes a mimic
 		Idle();
 		Assert.Equal(2, GameSystem.guild.Key[3]);
 		Assert.Equal(loot + 1, Loot());
@@ -209,7 +210,7 @@ public class TowerTests : Game
 		{
 			Tower.room[Tower.Now_X, Tower.Now_Y].BoxRank = 6;
 			GameObject.Find("RoomSystem/BoxSystem").GetComponent<BoxSystem>().Rank = 6;
-			Type("tap RoomSystem/BoxSystem/keyArea/dou KeyClick key_type=0");
+			Type("tap RoomSystem/BoxSystem/keyArea/dou");
 			Idle();
 		}
 		if (RoomSystem.BattleMode) return;	// a mimic woke (and no key was spent)

@@ -16,15 +16,19 @@ public class TownTests : Game
 		Assert.False(GameObject.Find("menu/training").activeSelf);	// below floor 15
 		Assert.True(GameObject.Find("menu/tansaku").activeSelf);
 
-		GameSystem.present_num = 2;
+		var yesterday = System.DateTime.Today.AddDays(-1);
+		Userdata.save_int_array("ETC9", new[] { yesterday.Year, yesterday.Month, yesterday.Day });	// the last count a day ago
+		GameSystem.playTimer = 15 * 60 * 30 + 1;	// and 15 minutes played
+		Type("tap menu/party ChangeScene scene_name=CharaSelectParty", "tap party_to_town ChangeScene scene_name=Town");
+		Assert.Equal("1", Shown("infoArea/present_icon/text"));	// on this visit
 		Type("tap infoArea/present_icon", "tap record Record_btn", "tap save btn_Save", "tap menubtn MenuPopUp");
 		Assert.Single(Engine.Roots().Where(g => g.name == "Menu_PopUp"));
-		Assert.Equal("５", Shown("infoArea/ticket_gold/num"));
+		Assert.Equal("４", Shown("infoArea/ticket_gold/num"));
 		Assert.Equal("踏破階層：０", Shown("record_pop_up/text0"));
 		Assert.Contains("MainCamera/pop_up/text1  \"セーブしました\"", Player.Show());
 
 		Player.Boot();
-		Assert.Equal(5, GameSystem.ticket);
+		Assert.Equal(4, GameSystem.ticket);
 		Assert.Equal(0, GameSystem.present_num);
 	}
 
@@ -57,7 +61,7 @@ public class TownTests : Game
 		Assert.Equal(new[] { -1, -1, 1, -1 }, Party);
 		Assert.Equal("１", Shown("f0/num"));
 
-		Type("tap back ChangeScene scene_name=Town");
+		Type("tap party_to_town ChangeScene scene_name=Town");
 		Assert.Equal("Town", Scene);
 		Assert.False(GameObject.Find("partyArea/CharaFrame_Mini3/blackback").activeSelf);
 		Assert.True(GameObject.Find("partyArea/CharaFrame_Mini1/blackback").activeSelf);

@@ -27,7 +27,7 @@ public class TrainingTests : Game
 		Assert.True(GameObject.Find("f3/training_mark").activeSelf);
 
 		GameSystem.maxfloor_update_flg = true;	// as a new record floor leaves it
-		Type("tap back ChangeScene scene_name=Town");
+		Type("tap training_to_town ChangeScene scene_name=Town");
 		int gain = GameSystem.guild.Member_Box[3].training.kyoka_num;
 		Assert.InRange(gain, 1 + 3, 6 + 3);	// a roll of 1 to 6, plus 35 / 10
 		Player.Boot();
@@ -68,10 +68,11 @@ public class TrainingTests : Game
 		GameSystem.guild.Key[1] = 0;
 		int old = Rogue.Ability;
 		Type("tap f3 CharaFrame_Training", "tap PopUpTraining/abilitychange btn_abilitychange",
-			"tap AbilityChange_Popup/key_select/gin KeyClick_Training key_type=1");
+			"tap AbilityChange_Popup/key_select/gin");
 		Assert.False(GameObject.Find("AbilityChange_Popup/ability_select").activeSelf);
 
-		Type("tap AbilityChange_Popup/key_select/kuro KeyClick_Training key_type=3");
+		Assert.Equal("３", Shown("AbilityChange_Popup/key_select/kuro/num"));
+		Type("tap AbilityChange_Popup/key_select/kuro");
 		Assert.Equal(2, GameSystem.guild.Key[3]);
 		int rolled = AbilityChange_Popup.after_ab;
 		Assert.NotEqual(old, rolled);
@@ -91,7 +92,7 @@ public class TrainingTests : Game
 		ToTraining();
 		int old = Rogue.Ability;
 		Type("tap f3 CharaFrame_Training", "tap PopUpTraining/abilitychange btn_abilitychange",
-			"tap AbilityChange_Popup/key_select/dou KeyClick_Training key_type=0", "tap AbilityChange_Popup/ability_select/close AbilityChange_destroy");
+			"tap AbilityChange_Popup/key_select/dou", "tap AbilityChange_Popup/ability_select/close AbilityChange_destroy");
 		Assert.Equal(old, Rogue.Ability);
 		Assert.DoesNotContain(Engine.Roots(), g => g.name == "AbilityChange_Popup");
 

@@ -35,12 +35,12 @@ public static class Player
 		{
 			PartyPlates(false);
 			Make("infoArea/floor", typeof(NowFloor));
+			Make("TownSystem", typeof(TownSystem));	// its Start counts the day's presents, which the icon's Start shows
 			Make("infoArea/present_icon", typeof(present_icon));
 			Make("infoArea/ticket_gold", typeof(ticket_click));
 			Make("menu", typeof(TownMenu));
 			for (int type = 1; type <= 3; type++)
 				Make("tower_banner" + type, typeof(tower_banner)).GetComponent<tower_banner>().type = type;
-			Make("TownSystem", typeof(TownSystem));
 		},
 		["FloorChange"] = () =>
 		{
@@ -74,6 +74,7 @@ public static class Player
 				foreach (var set in new[] { "RoomSystem/commandArea/move_cursor/", "RoomSystem/BattleSystem/escape/" })	// in battle the arrows flee
 					Make(set + arrows[dir], typeof(MoveMarkClick)).GetComponent<MoveMarkClick>().dir = dir;
 			Make("RoomSystem/commandArea/btn_skill", typeof(btn_wepon_click)).GetComponent<btn_wepon_click>().btn_type = 1;
+			Keys(Make("RoomSystem/BoxSystem/keyArea").transform, typeof(KeyClick));
 			Make("logviewer", typeof(LogViewerBtn));	// its Start makes the history, then hides the viewer
 			var viewer = Make("logviewer/LogViewer", typeof(LogViewer)).GetComponent<LogViewer>();
 			Make("RoomSystem/logArea", typeof(LogSystem)).GetComponent<LogSystem>().logviewer = viewer;	// its Start before RoomSystem's, which logs
@@ -91,11 +92,19 @@ public static class Player
 	};
 
 	/// <summary>The scripts a prefab carries whose Start its job needs and that no code asks for.</summary>
-	public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>
+	public static readonly Dictionary<string, Action<GameObject>> Prefabs = new Dictionary<string, Action<GameObject>>
 	{
-		["act_list"] = new[] { typeof(act_list) },
-		["yorisiro_info_pop_up"] = new[] { typeof(yorisiro_info_exe) },
+		["act_list"] = prefab => prefab.GetComponent(typeof(act_list)),
+		["yorisiro_info_pop_up"] = prefab => prefab.GetComponent(typeof(yorisiro_info_exe)),
+		["PopUp_abiritychange"] = prefab => Keys(prefab.transform.Find("key_select"), typeof(KeyClick_Training)),
 	};
+
+	/// <summary>The four keys, bronze to black (key_type 0 to 3), whose Start shows their count.</summary>
+	static void Keys(Transform area, Type type)
+	{
+		string[] keys = { "dou", "gin", "kin", "kuro" };
+		for (int k = 0; k < 4; k++) Set(area.Find(keys[k]).gameObject.GetComponent(type), "key_type", k);
+	}
 
 	/// <summary>The four party plates; on the party screen a tap on one turns the list to its member.</summary>
 	static void PartyPlates(bool click_to_page)
@@ -117,6 +126,11 @@ public static class Player
 		config.SetActive(false);	// closed as the scene holds it, so it saves only when closed after an opening
 		config.AddComponent<ConfigPopUp>();
 		Set(Make("GameSystem/ConfigPopUp/LogWait", typeof(ParamChange)).GetComponent<ParamChange>(), "param_name", "Speed");
+		foreach (var up in new[] { true, false })	// the log speed's buttons, saved as the popup closes; 1 to 5 around the first 3
+		{
+			var button = Make("GameSystem/ConfigPopUp/LogWait/LogWait_" + (up ? "up" : "down"), typeof(LogWaitUpDown)).GetComponent<LogWaitUpDown>();
+			button.up = up; button.min = 1; button.max = 5;
+		}
 		foreach (var name in new[] { "BGM", "SE" })
 		{
 			var v = Make("GameSystem/ConfigPopUp/Volume/" + name + "_Volume", typeof(volume)).GetComponent<volume>();
@@ -167,7 +181,7 @@ public static class Player
 		}
 		foreach (var (f, v) in firstStatics) f.SetValue(null, Copy(v));
 		Engine.sceneBuilder = BuildScene;
-		Engine.prefabBuilder = prefab => { if (Prefabs.TryGetValue(prefab.name, out var types)) foreach (var t in types) prefab.GetComponent(t); };
+		Engine.prefabBuilder = prefab => { if (Prefabs.TryGetValue(prefab.name, out var build)) build(prefab); };
 		Engine.activeScene = "Title";
 		BuildScene("Title");
 		Settle();
@@ -203,7 +217,7 @@ public static class Player
 				for (int i = int.Parse(words[1]); i > 0 && !Engine.quit; i--) Engine.Frame();
 				break;
 			case "type":
-				GameObject.Find(words[1]).GetComponent<UnityEngine.UI.Text>().text = string.Join(" ", words.Skip(2));
+				Find(words[1]).GetComponent<UnityEngine.UI.Text>().text = string.Join(" ", words.Skip(2));
 				break;
 			case "back":
 				Engine.Back();
@@ -221,7 +235,7 @@ public static class Player
 
 	static void Tap(string path, string component, string[] fields)
 	{
-		var g = GameObject.Find(path);
+		var g = Find(path);
 		if (component != null)
 		{
 			var type = typeof(GameSystem).Assembly.GetType(component) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + component);
@@ -236,6 +250,16 @@ public static class Player
 		Engine.Tap(g);
 	}
 
+	/// <summary>An object by its path, whose first part may be "name#n": the n-th root of that name, in the order made.</summary>
+	static GameObject Find(string path)
+	{
+		int hash = path.IndexOf('#'), slash = path.IndexOf('/');
+		if (hash < 0) return GameObject.Find(path);
+		string first = slash < 0 ? path : path.Substring(0, slash);
+		var root = Engine.Roots().Where(r => r.name == first.Substring(0, hash)).ElementAt(int.Parse(first.Substring(hash + 1)) - 1);
+		return slash < 0 ? root : root.transform.Find(path.Substring(slash + 1)).gameObject;
+	}
+
 	/// <summary>Sets a public field as the inspector does: numbers, flags, strings, enums, the id structs and, by object path, components.</summary>
 	static void Set(object target, string name, object value)
 	{
@@ -246,7 +270,7 @@ public static class Player
 		if (t == typeof(string)) v = s;
 		else if (t.IsEnum) v = Enum.Parse(t, s);
 		else if (t == typeof(int) || t == typeof(float) || t == typeof(bool)) v = Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
-		else if (typeof(Component).IsAssignableFrom(t)) v = GameObject.Find(s).GetComponent(t);
+		else if (typeof(Component).IsAssignableFrom(t)) v = Find(s).GetComponent(t);
 		else v = t.GetMethod("op_Explicit", new[] { typeof(int) }).Invoke(null, new object[] { int.Parse(s) });
 		field.SetValue(target, v);
 	}
