@@ -231,8 +231,7 @@ public struct ChipsParam
     public int line_num;
     public void set(int n, int ft, int st, int ln)
     {
-        // no is always set to 0 here; the argument n is not stored.
-        no = 0;
+        no = n;
         face_type = ft;
         start_line = st;
         line_num = ln;
