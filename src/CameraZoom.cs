@@ -22,15 +22,16 @@ public class CameraZoom : MonoBehaviour {
 	/// </summary>
 	public void zoom_in(){//元の大きさにする
 		zoomout_flg = false;
+		float mouse_x = cam.ScreenToWorldPoint(Input.mousePosition).x;
 		cam.orthographicSize =5;
 		cam.gameObject.transform.localScale = new Vector3(1,1,1);
 		if(big_flg){
-			if(Input.mousePosition.x < -16f)
+			if(mouse_x < -16f)
 				cam.gameObject.transform.position = new Vector3(-16,cam.gameObject.transform.position.y,cam.gameObject.transform.position.z);
-			else if(Input.mousePosition.x > 0f)
+			else if(mouse_x > 0f)
 				cam.gameObject.transform.position = new Vector3(0,cam.gameObject.transform.position.y,cam.gameObject.transform.position.z);
 			else
-				cam.gameObject.transform.position = new Vector3(Input.mousePosition.x,cam.gameObject.transform.position.y,cam.gameObject.transform.position.z);
+				cam.gameObject.transform.position = new Vector3(mouse_x,cam.gameObject.transform.position.y,cam.gameObject.transform.position.z);
 		}else
 			cam.gameObject.transform.position = bkup_cam_posi;
 

@@ -1,6 +1,7 @@
 // Stand-in for the rest of the Unity engine that src/ uses (values, rendering, sound, input,
-// scenes, resources, UI): not Unity, only the members in ../shared/unity-api.txt. Nothing is
-// drawn or heard; values are kept so that the game's own code reads back what it set.
+// scenes, resources, UI): not Unity, only the members in ../shared/unity-api.txt and the camera's
+// ScreenToWorldPoint. Nothing is drawn or heard; values are kept so that the game's own code
+// reads back what it set.
 using System;
 using System.Collections.Generic;
 
@@ -165,6 +166,13 @@ namespace UnityEngine
 	{
 		public static Camera main { get { return GameObject.Find("MainCamera").GetComponent<Camera>(); } }
 		public float orthographicSize { get; set; } = 5f;
+		/// <summary>Orthographic, over a screen of 1280 by 720 pixels centred on the camera.</summary>
+		public Vector3 ScreenToWorldPoint(Vector3 p)
+		{
+			float unit = 2f * orthographicSize / 720f;
+			var c = transform.position;
+			return new Vector3(c.x + (p.x - 640f) * unit, c.y + (p.y - 360f) * unit, c.z + p.z);
+		}
 	}
 	public class Animator : Behaviour
 	{
