@@ -88,7 +88,7 @@ public class LogSystem : MonoBehaviour  {
 			int cnt = (int)str.Length/LINE_STRING_MAX + 1;
 			if(now_line + cnt >= LINE_NUM)
 			{
-				scroll(cnt);//スクロール
+				scroll(now_line + cnt - LINE_NUM);//スクロール
 			}
 			head_line = now_line;
 		}

@@ -380,6 +380,24 @@ public class TowerTests : Game
 	}
 
 	[Fact]
+	public void ALongBattleLineScrollsTheLogJustEnough()
+	{
+		IntoTower();
+		var log = RoomSystem.logArea.GetComponent<LogSystem>();
+		string line = new string('あ', 19);
+		log.Log("start", (int)LOG_TYPE.SYSTEM_MSG);
+		log.Log(line + line + "い", (int)LOG_TYPE.BATTLE_MSG);	// three lines under the first
+		Assert.Equal(new[] { "start", line, line, "い" }, LogLines());
+		log.Log("next", (int)LOG_TYPE.BATTLE_MSG);
+		Assert.Equal(new[] { line, line, "い", "next" }, LogLines());
+	}
+
+	string[] LogLines()
+	{
+		return Enumerable.Range(1, 4).Select(n => GameObject.Find("RoomSystem/logArea/text_Log" + n).GetComponent<string_data>().data).ToArray();
+	}
+
+	[Fact]
 	public void AStoryEventShowsOnceAndItsEndIsSaved()
 	{
 		ToTown();
