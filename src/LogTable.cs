@@ -27,7 +27,7 @@ public class LogTable {
 
 	/// <summary>
 	/// Shows the current entry, then advances; after the last queued entry the whole table is
-	/// reset. If all 80 slots are filled, reading index 80 after the increment throws.
+	/// reset. If all 80 slots are filled, the table is also reset after the last one.
 	/// </summary>
 	public void put(){
 		RoomSystem.logArea.GetComponent<LogSystem> ().Log (Table [now_log].data, Table [now_log].new_add);
@@ -42,7 +42,7 @@ public class LogTable {
 			StaticData_Common.create_popup_size_color(Table[now_log].c_name,Table[now_log].ab_pop_posi,0.55f,Color.magenta);
 		}
 		now_log++;
-		if(Table[now_log].data==string.Empty){
+		if(now_log>=Table.Length || Table[now_log].data==string.Empty){
 			Reset();
 		}
 	}

@@ -380,7 +380,7 @@ public class TowerTests : Game
 	}
 
 	[Fact]
-	public void ALongBattleLineScrollsTheLogJustEnough()
+	public void ALongBattleLineScrollsTheLogJustEnoughAndAFullQueuePlaysOut()
 	{
 		IntoTower();
 		var log = RoomSystem.logArea.GetComponent<LogSystem>();
@@ -390,6 +390,13 @@ public class TowerTests : Game
 		Assert.Equal(new[] { "start", line, line, "い" }, LogLines());
 		log.Log("next", (int)LOG_TYPE.BATTLE_MSG);
 		Assert.Equal(new[] { line, line, "い", "next" }, LogLines());
+
+		Userdata.LogWait = 1;
+		RoomSystem.AutoOn();
+		for (int i = 0; i < 80; i++) RoomSystem.log_tbl.LogSet("msg" + i, (int)LOG_TYPE.BATTLE_MSG);	// every slot of the queue
+		Idle();
+		Assert.Equal("msg79", Logged().Last());
+		Assert.True(RoomSystem.log_tbl.empty_flg);
 	}
 
 	string[] LogLines()
