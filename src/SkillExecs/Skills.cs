@@ -26,6 +26,7 @@ namespace SkillExecs
 			}
 
 			if (critiacl) {
+				kaihi = false;
 				// 3 is the battle message id also used for criticals in the magic skills.
 				RoomSystem.log_tbl.LogSet (GameSystem.jtext.get_battle_msg("","","","",3), 1);
 				// A critical uses 1.5 times AT against a fixed defence of 1.0 and ignores the
@@ -55,9 +56,8 @@ namespace SkillExecs
 					StaticData_Common.create_popup_size_color("miss",target,0.6f,Color.red);
 					return;
 				} else {
-					// kaihi is written on every non-critical path, but a critical never touches
-					// it. Callers therefore initialise it to false, and looping callers keep
-					// whatever value it had from the previous target.
+					// kaihi is written on every path, including a critical, so looping callers
+					// never keep the value from the previous target.
 					kaihi = false;
 				}
 
@@ -726,9 +726,8 @@ namespace SkillExecs
 					} else {
 						continue;
 					}
-					// The flags are shared across the loop, so cri_flg and kaihi_flg may carry
-					// over from the previous enemy. Only butsuri_damage_calc decides their new
-					// values.
+					// The flags are shared across the loop, and butsuri_damage_calc sets both
+					// cri_flg and kaihi_flg afresh for each enemy.
 					butsuri_damage_calc(user,t,ref damage,ref cri_flg,ref kaihi_flg,skillno,member_flg);
 					if(!kaihi_flg){
 						// Every target takes 70% of normal damage. For example, 57 becomes
