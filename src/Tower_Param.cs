@@ -941,6 +941,10 @@ public class Tower_Param
         //エネミーの背景バリエーション
         int bg = judge_floorToBack();
 
+        //やり直した時は前回の箱とイベントを数えない
+        wk_box_num = 0;
+        check_event_tbl = new bool[10];
+
         //まずは各部屋のタイプをランダムで割り当てる
         for (int i = 0; i < x; i++)
         {
@@ -953,6 +957,7 @@ public class Tower_Param
                 room[i, j].Enemy[2] = new EnemyParam();
 
                 room[i, j].RoomBack = bg;
+                room[i, j].BoxRank = -1;
 
                 // Types 0..7 come out evenly; 3 and 5 become 0, and 4 and 7 become empty rooms,
                 // since stairs, start, fountain and boss are placed only by SetOnlyRoom and Make.
@@ -974,8 +979,8 @@ public class Tower_Param
                         EnemySet(i, j);
 
                         // A set BoxRank means EnemySet turned the room into a treasure room (8%
-                        // roll), so the rank limit is not checked. BoxRank must already be -1 on
-                        // entry, which init and Make's earlier passes rely on.
+                        // roll), so the rank limit is not checked. BoxRank is reset to -1 for
+                        // each cell at the top of this loop.
                         if (room[i, j].BoxRank != -1)
                         {
                             break;  //宝が設定された部屋の場合
@@ -1378,7 +1383,11 @@ public class Tower_Param
             for (int j = 0; j < Y_NUM; j++)
             {
                 // Start (5), boss (7), fountain (4) and up-stairs (3) rooms never move, neither as
-                // source nor as target, and the party's own cell is never a target.
+                // source nor as target, and the party's own cell is never a source or target.
+                if (i == Now_X && j == Now_Y)
+                {
+                    continue;
+                }
                 if (room[i, j].RoomObjectType == 5 ||
                     room[i, j].RoomObjectType == 7 ||
                     room[i, j].RoomObjectType == 4 ||

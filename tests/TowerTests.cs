@@ -49,6 +49,10 @@ public class TowerTests : Game
 				Assert.True(System.Math.Abs(r.x - Tower.Now_X) > 2 || System.Math.Abs(r.y - Tower.Now_Y) > 2);
 			Assert.False(kinds.Single(r => r.k == 4) is var f && Tower.room[f.x, f.y].hydeflg);	// the fountain is known from the start
 		}
+		foreach (var r in Enumerable.Range(0, 17 * 17)) Tower.room[r % 17, r / 17].BoxRank = 3;	// boxes of an earlier try at the floor
+		Tower.Make(17, 17);
+		var enemyRooms = Tower.room.Cast<Room_Class>().Where(r => r.RoomObjectType == 0).ToList();
+		Assert.True(enemyRooms.Count(r => r.BoxRank != -1) * 2 < enemyRooms.Count);	// a few guard a box of their own
 	}
 
 	[Fact]
