@@ -10,9 +10,8 @@ public class btn_base : MonoBehaviour {
 		// Requires a child named "text" carrying string_data; FindChild returns null otherwise and
 		// this line throws.
 		transform.FindChild("text").GetComponent<string_data>().data = GameSystem.jtext.get_btn_text(text_no);
-		// This switches on the GameObject's name, not its sorting layer, since a component's name
-		// is the name of its GameObject.
-		switch (GetComponent<SpriteRenderer> ().name) {
+		// This switches on the sprite's sorting layer name.
+		switch (GetComponent<SpriteRenderer> ().sortingLayerName) {
 		// These numbers must stay in step with the number-to-name table in string_data.init(); an
 		// unmatched name leaves the label at its default layer 7.
 		case "Default":
