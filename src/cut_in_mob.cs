@@ -4,7 +4,7 @@ using UnityEngine;
 /// Enemy cut-in that slides leftward, with height and scale chosen by mob_size.
 /// </summary>
 public class cut_in_mob : MonoBehaviour {
-	float start_x = -7;
+	float start_x = 7;
 	float start_y;
 	float end_x;
 	float frame_add;
