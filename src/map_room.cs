@@ -101,6 +101,7 @@ public class map_room : MonoBehaviour
 
         // RoomBack indexes the background sprite table directly, so it must lie within
         // RoomBack_Image.
+        this.GetComponent<SpriteRenderer> ().enabled = true;
         this.GetComponent<SpriteRenderer> ().sprite = StaticData_Resource.RoomBack_Image[GameSystem.Tower.room[x,y].RoomBack];
 
         // 部屋の属性１はあるはず
