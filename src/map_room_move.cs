@@ -39,6 +39,7 @@ public class map_room_move : MonoBehaviour {
 		}
 
 		//背景
+		GetComponent<SpriteRenderer> ().enabled = true;
 		GetComponent<SpriteRenderer> ().sprite = StaticData_Resource.RoomBack_Image [GameSystem.Tower.room [x,y].RoomBack];
 
 		//属性
