@@ -21,7 +21,7 @@ public class switchs : MonoBehaviour {
 			while(true){
 				int no = Random.Range(0,4);
 				if(sw_table[no]==-1){
-					sw_table[j] = no;
+					sw_table[no] = j;
 					j++;
 				}
 				// The loop ends once all four slots have been written. Each write needs a random
