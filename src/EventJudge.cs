@@ -1,6 +1,6 @@
 using UnityEngine;
 
 	/// <summary>
-	/// Runs event number no; the bool is its result.
+	/// Decides whether event number no applies.
 	/// </summary>
-	public delegate bool EventExe(int no);
+	public delegate bool EventJudge(int no);

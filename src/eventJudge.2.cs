@@ -1,6 +1,0 @@
-using UnityEngine;
-
-	/// <summary>
-	/// Decides whether event number no applies.
-	/// </summary>
-	public delegate bool EventJudge(int no);
