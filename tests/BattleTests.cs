@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 14: battles, through the room's buttons; then the damage, hit, critical and state rules.</summary>
+/// <summary>Battles, through the room's buttons; then the damage, hit, critical and state rules.</summary>
 public class BattleTests : Game
 {
 	static Tower_Param Tower { get { return GameSystem.Tower; } }

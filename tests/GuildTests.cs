@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 6, 7, 9, 10 and 11: strengthening and renaming, skills, tickets, copies for stones, rewards.</summary>
+/// <summary>Strengthening and renaming, skills, tickets, copies for stones, rewards.</summary>
 public class GuildTests : Game
 {
 	static MemberParam Mage { get { return GameSystem.guild.Member_Box[1].Member; } }

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Audio;
 using Xunit;
 
-/// <summary>Jobs 18 to 22: the log viewer and speed, sound settings, help, sharing, debug grants and the full reset.</summary>
+/// <summary>The log viewer and speed, sound settings, help, sharing, debug grants and the full reset.</summary>
 public class SettingsTests : Game
 {
 	static volume Volume(string name) { return GameObject.Find("GameSystem/ConfigPopUp/Volume/" + name + "_Volume").GetComponent<volume>(); }

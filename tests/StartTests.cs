@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 1: start the game (Title, new game, saved game, opening, quit).</summary>
+/// <summary>The start of the game (Title, new game, saved game, opening, quit).</summary>
 public class StartTests : Game
 {
 	[Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 12, 13, 15, 16, 17 and 2: the tower, its rooms, loot, the way out, suspend and resume.</summary>
+/// <summary>The tower, its rooms, loot, the way out, suspend and resume.</summary>
 public class TowerTests : Game
 {
 	static Tower_Param Tower { get { return GameSystem.Tower; } }

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 3, 4, 5 and 23: the Town hub, the floor choice, the party and the status popups.</summary>
+/// <summary>The Town hub, the floor choice, the party and the status popups.</summary>
 public class TownTests : Game
 {
 	int[] Party { get { return GameSystem.guild.PartyMember.Select(p => p.no).ToArray(); } }

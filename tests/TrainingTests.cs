@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 8: training, the ability change with keys and the enhancement reset.</summary>
+/// <summary>Training, the ability change with keys and the enhancement reset.</summary>
 public class TrainingTests : Game
 {
 	static BASE_PARAM Rogue { get { return GameSystem.guild.Member_Box[3].Member.BaseParam; } }

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's object model (UnityEngine.Object, GameObject, Component,
 // Transform, Behaviour, MonoBehaviour): not Unity, only the members that src/ uses, with Unity's
 // rules for hierarchy, lifecycle, Destroy, Instantiate and DontDestroyOnLoad, plus the
-// find-or-create rule of ../shared/DESIGN.md for the scene and prefab data that is not here.
+// find-or-create rule (README) for the scene and prefab data that is not here.
 using System;
 using System.Collections;
 using System.Collections.Generic;
