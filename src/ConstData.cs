@@ -920,9 +920,9 @@ public enum EFFECT_NO
 /// </summary>
 public enum EFFECT_ELM
 {
-    NOT = 0,    //無
-    DARK = 2,   //打
-    WIND = 6,   //風
+    NOT = StaticData_Common.ELEMENT_000_NOELEMENT,
+    DARK = StaticData_Common.ELEMENT_002_BLOW,
+    WIND = StaticData_Common.ELEMENT_006_WIND,
 }
 /// <summary>
 /// get_battle_msg ids.
@@ -940,7 +940,7 @@ public enum COMMON_MSG
     YORISIRO_KAIKAE_MSG = 33,
     YORISIRO_KAIKAE_YOUNIN = 64,
     KAIKAE = 66,
-    ID_071 = 71,
+    ID_071 = StaticData_Common.COMMONMSG_071_STATE_REGIST,
 }
 /// <summary>
 /// get_common_msg ids of the town rewards.

@@ -506,7 +506,7 @@ public class GameSystem : MonoBehaviour
 		GameObject Take;
 		for(int i = 0;i<4;i++){
 			if (RoomSystem.CharaFrame[i] != null)Take = RoomSystem.CharaFrame[i];else continue;
-			if(Take.GetComponent<Unit>().get_BattleParam().Ability==(float)ConstData.ABILITY.greed)
+			if(Take.GetComponent<Unit>().get_BattleParam().Ability==ConstData.ABILITY.greed)
 			{ // カリ×煉獄骸持ちだと追加ドロップ。
 				get_num = get_num + UnityEngine.Random.Range(0,3)
 				                  + (int)(Tower.nowfloor_get()/10);

@@ -217,7 +217,7 @@ public class BattleTests : Game
 		var sword = RoomSystem.CharaFrame[0];
 		sword.GetComponent<Charactor>().m_param.BattleParam.DEX = 5000;	// criticals at their highest rate
 		var targets = RoomSystem.EnemyFrame.Where(f => f != null).Select(f => f.GetComponent<Enemy>().e_param).ToList();
-		foreach (var t in targets) t.BattleParam.Ability = 7;	// none that turns a hit aside
+		foreach (var t in targets) t.BattleParam.Ability = ConstData.ABILITY.vampire;	// none that turns a hit aside
 		targets[0].BattleParam.AGI = 999;	// evades about half the time
 		targets[1].BattleParam.state_err[0] = (int)Unit.state_err.paralyze;	// can't evade
 		for (int i = 0; i < 200; i++)	// sonic rush, over every enemy
