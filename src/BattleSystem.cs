@@ -225,6 +225,7 @@ public class BattleSystem : MonoBehaviour {
             else {
                 GameObject.Find( "GameSystem" ).GetComponent<GameSystem>().bgm_change( 1 );
             }
+            this.AutoOn();
             // The boss message takes the first log slot, so the later appearance messages all use
             // mode 1.
             RoomSystem.log_tbl.LogSet( GameSystem.jtext.get_common_msg( 15 , string.Empty , string.Empty ) , 0 );

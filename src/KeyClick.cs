@@ -73,7 +73,7 @@ public class KeyClick : MonoBehaviour {
 			GameSystem.guild.Records.Box++;
 			Userdata.Save_Record ();
 			GameObject.Find ("RoomSystem/BoxSystem").GetComponent<BoxSystem> ().BoxOpen ();
-			GameObject.Find ("GameSystem").GetComponent<GameSystem> ().play_se (6);
+			GameObject.Find ("GameSystem").GetComponent<GameSystem> ().play_se (5);
 		} else {
 			//失敗
 			GameObject.Find ("RoomSystem/BoxSystem").GetComponent<BoxSystem> ().BoxOpenFailed ((int)num);

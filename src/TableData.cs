@@ -33,7 +33,7 @@ public class TableData : MonoBehaviour {
 		RewardTable[16].set(16,1000,3, new RewardJudge(Reward_Execs.Reward.EnemyBuster_judge),new RewardExec(Reward_Execs.Reward.Yorishiro_Get_exe));
 		RewardTable[17].set(17,5000,4, new RewardJudge(Reward_Execs.Reward.EnemyBuster_judge),new RewardExec(Reward_Execs.Reward.Yorishiro_Get_exe));
 		RewardTable[18].set(18,30,12, new RewardJudge(Reward_Execs.Reward.Box_judge),new RewardExec(Reward_Execs.Reward.SiteiYorishiro_Get_exe));
-		RewardTable[19].set(19,150,3, new RewardJudge(Reward_Execs.Reward.Box_judge),new RewardExec(Reward_Execs.Reward.Yorishiro_Get_exe));
+		RewardTable[19].set(19,250,3, new RewardJudge(Reward_Execs.Reward.Box_judge),new RewardExec(Reward_Execs.Reward.Yorishiro_Get_exe));
 		RewardTable[20].set(20,500,4, new RewardJudge(Reward_Execs.Reward.Box_judge),new RewardExec(Reward_Execs.Reward.Yorishiro_Get_exe));
 		RewardTable[21].set(21,20,13, new RewardJudge(Reward_Execs.Reward.Escape_judge),new RewardExec(Reward_Execs.Reward.SiteiYorishiro_Get_exe));
 		RewardTable[22].set(22,100,3, new RewardJudge(Reward_Execs.Reward.Escape_judge),new RewardExec(Reward_Execs.Reward.Yorishiro_Get_exe));

@@ -9,8 +9,8 @@ using UnityEngine.UI;
 public abstract class Unit : MonoBehaviour
 {
 	// BattleParam.state_err ids of the five ailments (StaticData_Common.STATE_ERR_*)
-	public enum state_err { poison = StaticData_Common.STATE_ERR_0_SHIBIRE, sleep = StaticData_Common.STATE_ERR_1_POIZON,
-		ice = StaticData_Common.STATE_ERR_2_CHARM, confuse = StaticData_Common.STATE_ERR_3_CONFUSION, paralyze = StaticData_Common.STATE_ERR_4_SLEEP }
+	public enum state_err { poison = StaticData_Common.STATE_ERR_0_SHIBIRE, paralyze = StaticData_Common.STATE_ERR_1_POIZON,
+		sleep = StaticData_Common.STATE_ERR_2_CHARM, ice = StaticData_Common.STATE_ERR_3_CONFUSION, confuse = StaticData_Common.STATE_ERR_4_SLEEP }
 	public PARTY_NO PartyNo;	//いるばしょ
 	public MemberParam m_param;	//プレイヤーのパラメータ
 	public EnemyParam e_param;	//敵のパラメータ
@@ -481,9 +481,8 @@ public abstract class Unit : MonoBehaviour
         }
         if (param < 0)
         {
-            // Debuff check: a current -20 lets a new -30 through, but -20 against -20 is refused.
-            // Buffs accept an equal value; debuffs do not.
-            if (get_BattleParam().ud_param[param_no].param > param)
+            // Debuff check: a current -20 lets a new -30 or -20 through, as a buff takes an equal value.
+            if (get_BattleParam().ud_param[param_no].param >= param)
             {
                 if (get_BattleParam().ud_param[param_no].param != 0)
                 {

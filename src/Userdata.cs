@@ -779,6 +779,7 @@ public class Userdata
             p++;//MP
         }
         for (int i = 0; i < 99; i++) {
+            if (data[p] != -1) GameSystem.Tower.GetCard_Box[i].Member.set(TableData.MemberBaseTable[data[p]]);
             GameSystem.Tower.GetCard_Box[i].Member.BaseParam.No.no = data[p];
             p++;//種
             GameSystem.Tower.GetCard_Box[i].Member_Num = data[p];

@@ -108,11 +108,11 @@ public class Enemy : Unit {
 			StateUpDown_TurnNext();
 			return;
 		}
-		// Unlike Charactor, this does not return here, so the turn advance at the end still runs
-		// after an ability.
+		// As in Charactor, a reaction returns here: stat changes tick only on the unit's own turn.
 		if (action == Action.ACTION.ABILITY) {
 			TableData.AbilityTable[e_param.BattleParam.Ability].exec(this.gameObject,target,MorE,e_param.BattleParam.Ability);
 			action = -1;
+			return;
 		}
 		if (action == Action.ACTION.ATTACK) {
 			if (abilityjudge(1)) {

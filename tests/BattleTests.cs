@@ -94,6 +94,7 @@ public class BattleTests : Game
 		IntoFight(true);
 		foreach (var e in Enemies) e.BattleParam.HP = 1;
 		Enter();
+		Assert.Contains(GameSystem.jtext.get_common_msg(15), logged);
 		Assert.False(Tower.Up_Stairs_flg);
 		for (int turn = 0; turn < 30 && RoomSystem.BattleMode; turn++)
 		{
@@ -219,7 +220,7 @@ public class BattleTests : Game
 		var targets = RoomSystem.EnemyFrame.Where(f => f != null).Select(f => f.GetComponent<Enemy>().e_param).ToList();
 		foreach (var t in targets) t.BattleParam.Ability = ConstData.ABILITY.vampire;	// none that turns a hit aside
 		targets[0].BattleParam.AGI = 999;	// evades about half the time
-		targets[1].BattleParam.state_err[0] = (int)Unit.state_err.paralyze;	// can't evade
+		targets[1].BattleParam.state_err[0] = (int)Unit.state_err.confuse;	// can't evade
 		for (int i = 0; i < 200; i++)	// sonic rush, over every enemy
 		{
 			foreach (var t in targets) t.BattleParam.HP = 9999;
@@ -248,6 +249,11 @@ public class BattleTests : Game
 		var said = new[] { StaticData_Common.STATE_ERR_1_POIZON, StaticData_Common.STATE_ERR_2_CHARM, StaticData_Common.STATE_ERR_3_CONFUSION, StaticData_Common.STATE_ERR_4_SLEEP }
 			.Select(e => { sword.on_StateErr(e); return Logged().Last(); });
 		Assert.Equal(new[] { "剣士は眠ってしまった", "剣士は魅了された", "剣士は呪いにかかった", "剣士は麻痺した" }, said);
+		var foe = RoomSystem.EnemyFrame.First(f => f != null).GetComponent<Enemy>();
+		foe.e_param.BattleParam.Ability = ConstData.ABILITY.vampire;	// no reaction to an ailment
+		sword.m_param.BattleParam.INT = 5000;	// every ailment skill lands
+		var cast = new[] { 26, 27, 28, 29 }.Select(n => { TableData.SkillTable[n].exec(sword.gameObject, foe.gameObject, true, n); return Logged().Last(); });
+		Assert.Equal(new[] { "は眠ってしまった", "は魅了された", "は麻痺した", "は呪いにかかった" }.Select(m => foe.unit_name + m), cast);	// スリープ, チャーム, パライズ, 呪い
 
 		sword.Heal(9999);
 		Assert.Equal(300, sword.get_BattleParam().HP);	// up to the base HP
@@ -272,7 +278,22 @@ public class BattleTests : Game
 		sword.StateUpDown_ON(slot, -10, 1);	// a debuff goes under any buff
 		sword.StateUpDown_ON(slot, -5, 1);	// a milder one is refused
 		Assert.Equal(-10, at[slot].param);
-		for (int t = 0; t < 3; t++) sword.StateUpDown_TurnNext();
+		sword.StateUpDown_ON(slot, -10, 5);	// an equal one is taken
+		Assert.Equal((-10, 5), (at[slot].param, at[slot].turn));
+		for (int t = 0; t < 5; t++) sword.StateUpDown_TurnNext();
 		Assert.Equal((0, 0), (at[slot].param, at[slot].turn));
+	}
+
+	[Fact]
+	public void AnEnemysReactionLeavesItsStatChangesTheirTurns()
+	{
+		IntoFight();
+		Enter();
+		var foe = RoomSystem.EnemyFrame.First(f => f != null).GetComponent<Enemy>();
+		foe.e_param.BattleParam.Ability = 46;	// rages when an ailment lands: AT up for 5 turns
+		foe.on_StateErr(StaticData_Common.STATE_ERR_3_CONFUSION);
+		Assert.Equal(Action.ACTION.ABILITY, foe.action);
+		foe.action_exe();
+		Assert.Equal(5, foe.get_BattleParam().ud_param[1].turn);
 	}
 }

@@ -147,12 +147,16 @@ public class GuildTests : Game
 	{
 		ToTown();
 		GameSystem.guild.Records.PerfectFloor_Num = 1;
+		GameSystem.guild.Records.Box = 150;
 		Type("tap menu/reward ChangeScene scene_name=Reward");
 		Assert.False(GameObject.Find("f1/getbtn").activeSelf);
 		Type("tap f1/getbtn RewardGet_Btn", "tap f0/getbtn RewardGet_Btn", "tap f0/getbtn RewardGet_Btn");
 		Assert.Equal(1, GameSystem.guild.SkillBox.Where(b => b.skill_no == 52).Sum(b => b.Num));
 		Assert.Equal(0, GameSystem.guild.SkillBox.Where(b => b.skill_no == 24).Sum(b => b.Num));
 		Assert.True(GameObject.Find("f0/reward_clear").activeSelf);
+		Type("tap GameSystem/List/next CharaSelect_next", "tap GameSystem/List/next", "tap GameSystem/List/next");
+		Assert.True(GameObject.Find("f0/getbtn").activeSelf);	// 30 boxes opened
+		Assert.False(GameObject.Find("f1/getbtn").activeSelf);	// not yet 250
 
 		Player.Boot();
 		Assert.Equal(1, GameSystem.guild.Rewords_Clear_Flgs[0]);

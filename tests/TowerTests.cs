@@ -204,6 +204,7 @@ public class TowerTests : Game
 		Idle();
 		Assert.Equal(2, GameSystem.guild.Key[3]);
 		Assert.Equal(loot + 1, Loot());
+		Assert.NotNull(StaticData_Resource.SE[5]);	// the opening's sound, not the failure's
 		Assert.Equal(-1, Tower.Now_Room().BoxRank);
 		Assert.EndsWith("ＧＥＴ！", Shown("CharaFrame_PopUp/msg"));
 		Assert.True(RoomSystem.MoveMode);
@@ -303,6 +304,7 @@ public class TowerTests : Game
 		Assert.Equal(kinds, Enumerable.Range(0, 49).Select(i => Tower.room[i % 7, i / 7].RoomObjectType).ToArray());
 		Assert.Equal(42, GameSystem.guild.Member_Box[1].Member.BattleParam.HP);
 		Assert.Equal(1, Tower.GetCard_Box.Where(b => b.Member.BaseParam.No.no == 21).Sum(b => b.Member_Num));
+		Assert.Equal(TableData.MemberBaseTable[21].Param.Name, Tower.GetCard_Box.First(b => b.Member_Num > 0).Member.BaseParam.Name);
 		Assert.Equal(0, Userdata.load_int("chudan_data", 0));
 	}
 

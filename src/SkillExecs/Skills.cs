@@ -42,7 +42,7 @@ namespace SkillExecs
 				}
 			} else {
 				int doge_per = StaticData_Common.doge_calc (user.GetComponent<Unit> ().get_BattleParam ().dex (), target.GetComponent<Unit> ().get_BattleParam ().agi ());
-				// A paralysed, asleep or confused target cannot evade at all.
+				// An asleep, charmed or paralysed target cannot evade at all.
 				if (target.GetComponent<Unit> ().OnStateErr_Checker ((int)Unit.state_err.paralyze) ||
 				    target.GetComponent<Unit> ().OnStateErr_Checker ((int)Unit.state_err.sleep) ||
 				    target.GetComponent<Unit> ().OnStateErr_Checker ((int)Unit.state_err.confuse)) {
@@ -704,7 +704,7 @@ namespace SkillExecs
 		{
 			user.GetComponent<Unit>().on_StateErr((int)Unit.state_err.sleep);
 			// The AT boost equals the user's full base AT, which doubles it. In exchange, the user
-			// falls asleep.
+			// is charmed.
 			user.GetComponent<Unit>().StateUpDown_ON((int)StateParam.at,user.GetComponent<Unit>().get_BaseParam().AT,3);
 			StaticData_Common.create_effect((int)EFFECT_NO.GATAKUGATAKU,user.transform.position,false,false);
 			StaticData_Common.create_effect((int)EFFECT_NO.BERSERKER,user.transform.position,false,false);
