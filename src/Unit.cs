@@ -8,7 +8,8 @@ using UnityEngine.UI;
 /// </summary>
 public abstract class Unit : MonoBehaviour
 {
-	// BattleParam.state_err ids of the five ailments (StaticData_Common.STATE_ERR_*)
+	// BattleParam.state_err ids of the five ailments (StaticData_Common.STATE_ERR_*), by the names the skills use:
+	// スリープ paralyze, チャーム sleep, パライズ confuse, 呪い ice
 	public enum state_err { poison = StaticData_Common.STATE_ERR_0_SHIBIRE, paralyze = StaticData_Common.STATE_ERR_1_POIZON,
 		sleep = StaticData_Common.STATE_ERR_2_CHARM, ice = StaticData_Common.STATE_ERR_3_CONFUSION, confuse = StaticData_Common.STATE_ERR_4_SLEEP }
 	public PARTY_NO PartyNo;	//いるばしょ
